@@ -141,7 +141,7 @@ namespace VelteNia
             return ds;
         }
 
-        private DataSet SelectWithParameters(string strQuery, params object[] values)
+        public DataSet SelectWithParameters(string strQuery, params object[] values)
         {
             this.OpenConnection();
             OleDbDataAdapter cmd = new OleDbDataAdapter(strQuery, cn);
@@ -263,16 +263,14 @@ namespace VelteNia
                 string sql = "SELECT MAX(" + Field + ") FROM " + tblName + " GROUP BY " + Field;
                 dbConnection cls = new dbConnection();
                 int MaxId;
-                // ExecuteQuery returns the affected row count as an int, never a DBNull, so the
-                // DBNull branch below is not reached by this call.
-                object val = cls.ExecuteQuery(sql);
+                object val = cls.SelectValue(sql);
                 if (DBNull.Value.Equals(val))
                 {
                     MaxId = 1;
                 }
                 else
                 {
-                    MaxId = (int)val;
+                    MaxId = Convert.ToInt32(val);
                 }
                 cls.CloseConnection();
                 return MaxId;
@@ -283,6 +281,20 @@ namespace VelteNia
             }
         }
         
+        /// <summary>
+        /// The value a MAX query selects: the first column of its last row, or DBNull when it
+        /// gives no row. The database may return the number as Int64.
+        /// </summary>
+        private object SelectValue(string sql)
+        {
+            DataTable dt = ExecuteSelectRegisterQuery(sql);
+            if (dt.Rows.Count == 0)
+            {
+                return DBNull.Value;
+            }
+            return dt.Rows[dt.Rows.Count - 1][0];
+        }
+
         public int GetUserMaxId()
         {
             try
@@ -320,9 +332,7 @@ namespace VelteNia
                 }
                 dbConnection cls = new dbConnection();
                 int MaxId;
-                // The value returned here is the int row count from ExecuteQuery rather than a
-                // value from the MAX query.
-                object val = cls.ExecuteQuery(sql);
+                object val = cls.SelectValue(sql);
                 if (DBNull.Value.Equals(val))
                 {
                     // An empty table gives MAX as DBNull; numbering then starts at 1. Otherwise
@@ -331,7 +341,7 @@ namespace VelteNia
                 }
                 else
                 {
-                    MaxId = (int)val;
+                    MaxId = Convert.ToInt32(val);
                     MaxId = MaxId + 1;
                 }
                 cls.CloseConnection();
@@ -957,7 +967,8 @@ namespace VelteNia
                 int intTimeOut = 120;
                 try
                 {
-                    System.Net.NetworkInformation.PingReply reply = pingSender.Send("8.8.8.8", intTimeOut, buffer);
+                    string PingHost = Microsoft.VisualBasic.Interaction.GetSetting("Restaurant", "Net", "PingHost", "8.8.8.8");
+                    System.Net.NetworkInformation.PingReply reply = pingSender.Send(PingHost, intTimeOut, buffer);
                     bRes = reply.Status == System.Net.NetworkInformation.IPStatus.Success;
                 }
                 catch (Exception)
@@ -965,8 +976,7 @@ namespace VelteNia
                     bRes = false;
                 }
             }
-            // Returns true whatever the ping result was.
-            return true;
+            return bRes;
         }
         #endregion
 

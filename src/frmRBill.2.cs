@@ -1,6 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using System.Timers;
 
@@ -86,14 +89,15 @@ namespace VelteNia
                                 Summaton();
                                 if (obj.ApplicationSettings("PoleDisplay"))
                                 {
-                                    string strDisplay = dgv.Rows[dgv.Rows.Count - 1].Cells["ItemName"].Value.ToString();
+                                    string strDisplay = dgv.Rows[i].Cells["ItemName"].Value.ToString();
                                     strDisplay += "                                                            ";
-                                    string strRate = dgv.Rows[dgv.Rows.Count - 1].Cells["Rate"].Value.ToString();
+                                    string strRate = dgv.Rows[i].Cells["Rate"].Value.ToString();
                                     // The name is padded with spaces and then cut so that name
                                     // plus rate is exactly 40 characters. A rate of "120.00"
                                     // leaves 34 characters for the name.
                                     strDisplay = strDisplay.Substring(0, 40 - strRate.Length);
                                     strDisplay += strRate;
+                                    WritePoleDisplay(strDisplay);
                                 }
                                 dgv.FirstDisplayedScrollingRowIndex = dgv.Rows.Count - 1; 
                                 return;
@@ -140,6 +144,7 @@ namespace VelteNia
                     string strRate = dgv.Rows[dgv.Rows.Count - 1].Cells["Rate"].Value.ToString();
                     strDisplay = strDisplay.Substring(0, 40 - strRate.Length);
                     strDisplay += strRate;
+                    WritePoleDisplay(strDisplay);
                 }
                 dgv.FirstDisplayedScrollingRowIndex = dgv.Rows.Count - 1;
             }
@@ -396,11 +401,12 @@ namespace VelteNia
                                     Summaton();
                                     if (obj.ApplicationSettings("PoleDisplay"))
                                     {
-                                        string strDisplay = dgv.Rows[dgv.Rows.Count - 1].Cells["ItemName"].Value.ToString();
+                                        string strDisplay = dgv.Rows[i].Cells["ItemName"].Value.ToString();
                                         strDisplay += "                                                            ";
-                                        string strRate = dgv.Rows[dgv.Rows.Count - 1].Cells["Rate"].Value.ToString();
+                                        string strRate = dgv.Rows[i].Cells["Rate"].Value.ToString();
                                         strDisplay = strDisplay.Substring(0, 40 - strRate.Length);
                                         strDisplay += strRate;
+                                        WritePoleDisplay(strDisplay);
                                     }
                                     dgv.FirstDisplayedScrollingRowIndex = dgv.Rows.Count - 1;
                                     cmbItem.Text = "";
@@ -454,6 +460,7 @@ namespace VelteNia
                         string strRate = dgv.Rows[dgv.Rows.Count - 1].Cells["Rate"].Value.ToString();
                         strDisplay = strDisplay.Substring(0, 40 - strRate.Length);
                         strDisplay += strRate;
+                        WritePoleDisplay(strDisplay);
                     }
                 }
                 cmbItem.Text = "";
@@ -611,8 +618,191 @@ namespace VelteNia
             {
                     for (int i = 0; i < POSPrintNos; i++)
                     {
+                        PrintBill();
                     }
                 
+            }
+        }
+
+        /// <summary>
+        /// The pole display shows the 40-character line on the serial port named by the
+        /// PoleDisplayPort setting; the port is opened on first use.
+        /// </summary>
+        private void WritePoleDisplay(string strDisplay)
+        {
+            if (!sp.IsOpen)
+            {
+                sp.PortName = dbConnection.PoleDisplayPort;
+                sp.Open();
+            }
+            sp.Write(strDisplay);
+        }
+
+        /// <summary>
+        /// Stores the bill: one tblSales row and one tblSalesDetail row per grid line. In edit mode
+        /// the loaded bill is updated and its lines replaced. KOT orders on the bill are marked
+        /// processed, the bill is printed when RBillPrint is on, and the screen is reset.
+        /// </summary>
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (dgv.Rows.Count == 0)
+            {
+                MessageBox.Show("No Items to Save!!!");
+                return;
+            }
+            Table table = cmbTable.SelectedItem as Table;
+            Customer customer = cmbCustomer.SelectedItem as Customer;
+            // The whole tax: the label shows only the tax on top of exclusive rates.
+            double TaxAmount = Convert.ToDouble(lblTaxAmt.Text) + temTotalTax;
+            object[] values = { Convert.ToInt32(lblBillNo.Text), dtpDate.Value, cmbMOP.Text, cmbCharge.Text,
+                table == null ? 0 : table.Id, table == null || table.Id == 0 ? "" : table.Name,
+                lblWaiter.Text == "<WAITER>" ? "" : lblWaiter.Text, customer == null ? 0 : customer.Id,
+                lblCust.Text == "<CUSTOMER>" ? "" : lblCust.Text, txtPax.Text,
+                Convert.ToDouble(lblGrossAmt.Text), Convert.ToDouble(lblDiscount.Text), Convert.ToDouble(lblNetAmt.Text),
+                TaxAmount, Convert.ToDouble(lblServiceTax.Text), Convert.ToDouble(lblAmount.Text),
+                Convert.ToDouble(txtOtherExpense.Text), Convert.ToDouble(txtDiscount.Text), Convert.ToDouble(lblTotal.Text),
+                txtNarration.Text, dbConnection.GUserId, DateTime.Now };
+            string Qry;
+            if (EditMode)
+            {
+                SalesId = Id;
+                Qry = "UPDATE [tblSales] SET [SalesNo]=?,[SalesDate]=?,[MOP]=?,[Type]=?,[TableId]=?,[Table]=?,[WaiterName]=?,[CustomerId]=?,[CustomerName]=?,[PAX]=?,[GrossAmount]=?,[Discount]=?,[NetAmount]=?,[TaxAmount]=?,[ServiceTax]=?,[Amount]=?,[OtherExpense]=?,[BillDiscount]=?,[TotalAmount]=?,[Narration]=?,[UserId]=?,[Date]=? WHERE [ID]=?";
+                obj.ExecuteQuery(Qry, values.Concat(new object[] { SalesId }).ToArray());
+                obj.ExecuteQuery("DELETE FROM [tblSalesDetail] WHERE [SalesId]=?", SalesId);
+            }
+            else
+            {
+                SalesId = obj.GetNewID("tblSales", "ID", "");
+                Qry = "INSERT INTO [tblSales] ([SalesNo],[SalesDate],[MOP],[Type],[TableId],[Table],[WaiterName],[CustomerId],[CustomerName],[PAX],[GrossAmount],[Discount],[NetAmount],[TaxAmount],[ServiceTax],[Amount],[OtherExpense],[BillDiscount],[TotalAmount],[Narration],[UserId],[Date],[ID]) VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+                obj.ExecuteQuery(Qry, values.Concat(new object[] { SalesId }).ToArray());
+            }
+
+            Qry = "INSERT INTO [tblSalesDetail] ([SalesId],[CategoryId],[Category],[ItemId],[ItemCode],[ItemName],[Qty],[Rate],[PRate],[GrossAmount],[Discount],[NetAmount],[TaxPer],[TaxAmount],[Amount],[Order]) VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+            for (int i = 0; i < dgv.Rows.Count; i++)
+            {
+                DataGridViewCellCollection cells = dgv.Rows[i].Cells;
+                obj.ExecuteQuery(Qry, SalesId, Convert.ToInt32(cells[1].Value), cells[2].Value.ToString(), Convert.ToInt32(cells[0].Value),
+                    cells[3].Value.ToString(), cells[4].Value.ToString(), Convert.ToDouble(cells["Qty"].Value), Convert.ToDouble(cells["Rate"].Value),
+                    Convert.ToDouble(cells["PRate"].Value), Convert.ToDouble(cells["GrossAmt"].Value), Convert.ToDouble(cells["Discount"].Value),
+                    Convert.ToDouble(cells["NetAmt"].Value), Convert.ToDouble(cells["TaxPer"].Value), Convert.ToDouble(cells["TaxAmt"].Value),
+                    Convert.ToDouble(cells["Amount"].Value), i + 1);
+                if (Convert.ToInt32(cells["OrderId"].Value) != 0)
+                {
+                    obj.ExecuteQuery("UPDATE [tblOrder] SET [Processed]='Yes' WHERE [OrderId]=?", Convert.ToInt32(cells["OrderId"].Value));
+                }
+            }
+
+            if (POSPrinterStatus)
+            {
+                for (int i = 0; i < POSPrintNos; i++)
+                {
+                    PrintBill();
+                }
+            }
+
+            EditMode = false;
+            Id = 0;
+            txtOtherExpense.Text = "0";
+            Reset();
+            Summaton();
+        }
+
+        private void PrintBill()
+        {
+            PrintDocument pd = new PrintDocument();
+            if (POSPrinterName != "")
+            {
+                pd.PrinterSettings.PrinterName = POSPrinterName;
+            }
+            pd.PrintPage += new PrintPageEventHandler(this.printBill_PrintPage);
+            try
+            {
+                pd.Print();
+            }
+            catch (InvalidPrinterException)
+            {
+            }
+            finally
+            {
+                pd.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The bill page: restaurant header, bill details, the lines and the figures, each part
+        /// that a print setting names only when that setting is on.
+        /// </summary>
+        private void printBill_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Font printFont = new Font("Arial", 9, FontStyle.Bold);
+            Brush myBrush = Brushes.Black;
+            float _ypos = 10;
+            string Line = "------------------------------------------------------------------------";
+
+            DataSet ds = obj.ExecuteSelectQuery("SELECT [RestaurantName],[Address] FROM [tblRestaurantSettings]");
+            foreach (DataRow dr in ds.Tables[0].Rows)
+            {
+                e.Graphics.DrawString(dr["RestaurantName"].ToString(), printFont, myBrush, 10, _ypos += 20);
+                foreach (string s in dr["Address"].ToString().Split('\n'))
+                {
+                    e.Graphics.DrawString(s.Trim(), new Font("Arial", 7, FontStyle.Regular), myBrush, 10, _ypos += 15);
+                }
+            }
+
+            printFont = new Font("Arial", 8, FontStyle.Regular);
+            string date = obj.BillTime ? dtpDate.Value.ToString() : dtpDate.Value.ToShortDateString();
+            e.Graphics.DrawString("Bill No : " + lblBillNo.Text + "      Date : " + date, printFont, myBrush, 10, _ypos += 20);
+            if (obj.BillTable)
+            {
+                e.Graphics.DrawString("Table : " + cmbTable.Text, printFont, myBrush, 10, _ypos += 15);
+            }
+            if (obj.BillWaiter)
+            {
+                e.Graphics.DrawString("Waiter : " + lblWaiter.Text, printFont, myBrush, 10, _ypos += 15);
+            }
+            if (obj.BillPAX)
+            {
+                e.Graphics.DrawString("PAX : " + txtPax.Text, printFont, myBrush, 10, _ypos += 15);
+            }
+            if (obj.CustomerName)
+            {
+                e.Graphics.DrawString("Customer : " + lblCust.Text, printFont, myBrush, 10, _ypos += 15);
+            }
+            e.Graphics.DrawString(Line, printFont, myBrush, 10, _ypos += 15);
+            e.Graphics.DrawString("Item", printFont, myBrush, 10, _ypos += 15);
+            e.Graphics.DrawString("Qty", printFont, myBrush, 160, _ypos);
+            e.Graphics.DrawString("Rate", printFont, myBrush, 210, _ypos);
+            e.Graphics.DrawString("Amount", printFont, myBrush, 270, _ypos);
+            for (int i = 0; i < dgv.Rows.Count; i++)
+            {
+                e.Graphics.DrawString(dgv.Rows[i].Cells["ItemName"].Value.ToString(), printFont, myBrush, 10, _ypos += 15);
+                e.Graphics.DrawString(dgv.Rows[i].Cells["Qty"].Value.ToString(), printFont, myBrush, 160, _ypos);
+                e.Graphics.DrawString(dgv.Rows[i].Cells["Rate"].Value.ToString(), printFont, myBrush, 210, _ypos);
+                e.Graphics.DrawString(dgv.Rows[i].Cells["amt"].Value.ToString(), printFont, myBrush, 270, _ypos);
+            }
+            e.Graphics.DrawString(Line, printFont, myBrush, 10, _ypos += 15);
+            e.Graphics.DrawString("Gross : " + lblGrossAmt.Text, printFont, myBrush, 10, _ypos += 15);
+            e.Graphics.DrawString("Discount : " + txtDiscount.Text, printFont, myBrush, 10, _ypos += 15);
+            if (obj.BillTax)
+            {
+                e.Graphics.DrawString("Tax : " + lblTaxAmt.Text, printFont, myBrush, 10, _ypos += 15);
+            }
+            if (obj.BillServiceTax)
+            {
+                e.Graphics.DrawString("Service Tax : " + lblServiceTax.Text, printFont, myBrush, 10, _ypos += 15);
+            }
+            if (obj.OtherExpense)
+            {
+                e.Graphics.DrawString("Other Expense : " + txtOtherExpense.Text, printFont, myBrush, 10, _ypos += 15);
+            }
+            e.Graphics.DrawString("Total : " + lblTotal.Text, new Font("Arial", 9, FontStyle.Bold), myBrush, 10, _ypos += 20);
+            if (obj.BillNarration)
+            {
+                e.Graphics.DrawString(txtNarration.Text, printFont, myBrush, 10, _ypos += 20);
+            }
+            if (obj.CustSign)
+            {
+                e.Graphics.DrawString("Customer Signature : ____________________", printFont, myBrush, 10, _ypos += 30);
             }
         }
     }

@@ -45,6 +45,86 @@ namespace VelteNia
                 return Name;
             }
         }
+
+        /// <summary>
+        /// Combo box item for a table.
+        /// </summary>
+        public class Table
+        {
+            public int Id { get; set; }
+            public string Name { get; set; }
+
+            public Table(int id, string name)
+            {
+                Id = id;
+                Name = name;
+            }
+
+            public override string ToString()
+            {
+                return Name;
+            }
+        }
+
+        /// <summary>
+        /// Combo box item for a customer.
+        /// </summary>
+        public class Customer
+        {
+            public int Id { get; set; }
+            public string Name { get; set; }
+
+            public Customer(int id, string name)
+            {
+                Id = id;
+                Name = name;
+            }
+
+            public override string ToString()
+            {
+                return Name;
+            }
+        }
+
+        /// <summary>
+        /// Combo box item for an item; ItemId is tblItem's [ID].
+        /// </summary>
+        public class Item
+        {
+            public int ItemId { get; set; }
+            public string Name { get; set; }
+
+            public Item(int itemId, string name)
+            {
+                ItemId = itemId;
+                Name = name;
+            }
+
+            public override string ToString()
+            {
+                return Name;
+            }
+        }
+
+        /// <summary>
+        /// List item for a pending kitchen order ticket.
+        /// </summary>
+        public class KOT
+        {
+            public int Id { get; set; }
+            public string Name { get; set; }
+
+            public KOT(int id, string name)
+            {
+                Id = id;
+                Name = name;
+            }
+
+            public override string ToString()
+            {
+                return Name;
+            }
+        }
         #endregion
 
         #region "virtual keyboard"
@@ -204,6 +284,12 @@ namespace VelteNia
         private void button1_Click(object sender, EventArgs e)
         {
             this.gbKeyboard.Visible = false;
+        }
+
+        private void btnKeyboard_Click(object sender, EventArgs e)
+        {
+            this.gbKeyboard.Visible = true;
+            this.gbKeyboard.BringToFront();
         }
 
         #endregion
@@ -413,6 +499,59 @@ namespace VelteNia
 
                 }
             }
+        }
+
+        /// <summary>
+        /// A ticked order's lines go onto the bill with its OrderId; an unticked order's lines come
+        /// off again.
+        /// </summary>
+        private void KotListClick(object sender, EventArgs e)
+        {
+            CheckBox chk = (CheckBox)sender;
+            if (chk.Checked)
+            {
+                string Qry = "SELECT b.[ID],b.[ItemCode],b.[ItemName],b.[CategoryId],b.[Category],b.[PRate],b.[OutPutTax],b.[SalesInc],a.[Qty],a.[Rate] FROM [tblOrderDetail] a INNER JOIN [tblItem] b ON a.[ItemId]=b.[ID] WHERE a.[OrderId]=? ORDER BY a.[ID]";
+                DataSet dset = obj.SelectWithParameters(Qry, Convert.ToInt32(chk.Name));
+                foreach (DataRow dr in dset.Tables[0].Rows)
+                {
+                    dgv.Rows.Add();
+                    dgv.Rows[dgv.Rows.Count - 1].Cells[0].Value = dr["ID"].ToString();
+                    dgv.Rows[dgv.Rows.Count - 1].Cells[1].Value = dr["CategoryId"].ToString();
+                    dgv.Rows[dgv.Rows.Count - 1].Cells[2].Value = dr["Category"].ToString();
+                    dgv.Rows[dgv.Rows.Count - 1].Cells[3].Value = dr["ItemCode"].ToString();
+                    dgv.Rows[dgv.Rows.Count - 1].Cells[4].Value = dr["ItemName"].ToString();
+                    dgv.Rows[dgv.Rows.Count - 1].Cells[5].Value = Convert.ToDouble(dr["Qty"]).ToString("0.00");
+                    dgv.Rows[dgv.Rows.Count - 1].Cells[6].Value = Convert.ToDouble(dr["Rate"]).ToString("0.00");
+                    dgv.Rows[dgv.Rows.Count - 1].Cells["TaxPer"].Value = dr["OutputTax"].ToString();
+                    dgv.Rows[dgv.Rows.Count - 1].Cells["SalesInc"].Value = dr["SalesInc"].ToString();
+                    dgv.Rows[dgv.Rows.Count - 1].Cells["OrderId"].Value = chk.Name;
+                    dgv.Rows[dgv.Rows.Count - 1].Cells["PRate"].Value = Convert.ToDouble(dr["PRate"]).ToString("0.00");
+                    Calculation(dgv.Rows.Count - 1);
+                }
+            }
+            else
+            {
+                for (int i = dgv.Rows.Count - 1; i >= 0; i--)
+                {
+                    if (dgv.Rows[i].Cells["OrderId"].Value.ToString() == chk.Name)
+                    {
+                        dgv.Rows.RemoveAt(i);
+                    }
+                }
+            }
+            Summaton();
+        }
+
+        private void btnTableKOT_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            KOTtblId = Convert.ToInt32(btn.Name);
+            WaiterLoadKOT();
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            TableLoadKOT();
         }
 
         #endregion
@@ -940,7 +1079,7 @@ namespace VelteNia
             // clicked.
             xquery = "SELECT [OrderId],[OrderNo],[Table] FROM [tblOrder] WHERE " +
                 "[Processed]='No' and [WaiterId]="
-                + xWaiterId + "and [TableID]=" + KOTtblId + "";
+                + xWaiterId + " and [TableID]=" + KOTtblId + "";
             dt = obj.ExecuteSelectQuery(xquery);
             flp.Controls.Clear();
             CheckBox chkKot;

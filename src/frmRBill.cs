@@ -619,6 +619,17 @@ namespace VelteNia
                 // leaves the earlier name in place.
                 obj.KOTPrinterName = KeyValue;
             }
+            KeyName = "PoleDisplayPort";
+            dset = obj.ExecuteSelectQuery(Qry + KeyName + "'");
+            KeyValue = "";
+            foreach (DataRow dr in dset.Tables[0].Rows)
+            {
+                KeyValue = dr["KeyValue"].ToString();
+            }
+            if (KeyValue != "")
+            {
+                dbConnection.PoleDisplayPort = KeyValue;
+            }
 
         }
 

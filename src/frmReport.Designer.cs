@@ -8,6 +8,7 @@ namespace VelteNia
         private System.Windows.Forms.DataGridView dgv;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnPageClose;
+        private System.Windows.Forms.Button btnPageminimize;
         private Microsoft.VisualBasic.PowerPacks.LineShape lineShape1;
         private Microsoft.VisualBasic.PowerPacks.ShapeContainer shapeContainer1;
         private System.Windows.Forms.GroupBox groupBox1;
@@ -53,6 +54,7 @@ namespace VelteNia
             btnConverToExcel = new System.Windows.Forms.Button();
             lblHeading = new System.Windows.Forms.Label();
             btnPageClose = new System.Windows.Forms.Button();
+            btnPageminimize = new System.Windows.Forms.Button();
             panel1 = new System.Windows.Forms.Panel();
             panel2 = new System.Windows.Forms.Panel();
             panel3 = new System.Windows.Forms.Panel();
@@ -167,12 +169,22 @@ namespace VelteNia
             // btnPageClose
             // 
             btnPageClose.Image = Properties.Resources.PageClose;
-            btnPageClose.Location = new System.Drawing.Point(3, 3);
+            btnPageClose.Location = new System.Drawing.Point(38, 3);
             btnPageClose.Name = "btnPageClose";
             btnPageClose.Size = new System.Drawing.Size(30, 30);
             btnPageClose.TabIndex = 5;
             btnPageClose.UseVisualStyleBackColor = true;
             btnPageClose.Click += btnPageClose_Click;
+            // 
+            // btnPageminimize
+            // 
+            btnPageminimize.Image = Properties.Resources.PageMinimize;
+            btnPageminimize.Location = new System.Drawing.Point(3, 3);
+            btnPageminimize.Name = "btnPageminimize";
+            btnPageminimize.Size = new System.Drawing.Size(30, 30);
+            btnPageminimize.TabIndex = 7;
+            btnPageminimize.UseVisualStyleBackColor = true;
+            btnPageminimize.Click += btnPageminimize_Click;
             // 
             // panel1
             // 
@@ -198,10 +210,11 @@ namespace VelteNia
             // 
             panel3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             panel3.BackColor = System.Drawing.Color.Transparent;
+            panel3.Controls.Add(btnPageminimize);
             panel3.Controls.Add(btnPageClose);
-            panel3.Location = new System.Drawing.Point(888, 8);
+            panel3.Location = new System.Drawing.Point(853, 8);
             panel3.Name = "panel3";
-            panel3.Size = new System.Drawing.Size(41, 37);
+            panel3.Size = new System.Drawing.Size(76, 37);
             panel3.TabIndex = 92;
             // 
             // frmReport

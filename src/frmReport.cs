@@ -335,7 +335,7 @@ namespace VelteNia
                     // STARTTLS.
                     smtp.Port = 587;
                     smtp.EnableSsl = true;
-                    smtp.Host = "smtp.gmail.com";
+                    smtp.Host = Interaction.GetSetting("Restaurant", "Mail", "Host", "smtp.gmail.com");
                     // Send is synchronous, so the window waits for the server before showing the
                     // confirmation.
                     smtp.Send(mail);
@@ -343,6 +343,37 @@ namespace VelteNia
                 }
 
         }           
+
+        /// <summary>
+        /// Writes the grid, headers and every row, to the .xlsx file the user names.
+        /// </summary>
+        private void btnConverToExcel_Click(object sender, EventArgs e)
+        {
+            if (dgv.Rows.Count == 0)
+            {
+                MessageBox.Show("No Data Available for Print!!!");
+                return;
+            }
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "Excel Workbook (*.xlsx)|*.xlsx";
+            sfd.FileName = Title + ".xlsx";
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook())
+                {
+                    ClosedXML.Excel.IXLWorksheet ws = wb.Worksheets.Add(Title == "" ? "Report" : Title);
+                    for (int i = 0; i < dgv.Columns.Count; i++)
+                    {
+                        ws.Cell(1, i + 1).Value = dgv.Columns[i].HeaderText;
+                        for (int j = 0; j < dgv.Rows.Count; j++)
+                        {
+                            ws.Cell(j + 2, i + 1).Value = Convert.ToString(dgv.Rows[j].Cells[i].Value);
+                        }
+                    }
+                    wb.SaveAs(sfd.FileName);
+                }
+            }
+        }
 
         private void btnPageminimize_Click(object sender, EventArgs e)
         {
