@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VelteNia.Tests
+{
+    /// <summary>
+    /// A fresh database beside the program (made from the shipped schema), the rows a test puts in
+    /// it, and the forms' private parts.
+    /// </summary>
+    public static class Harness
+    {
+        public static string DbPath { get { return Path.Combine(Application.StartupPath, "VelteNiaVAT.accdb"); } }
+
+        public static void FreshDb(params string[] sql)
+        {
+            Environment.SetEnvironmentVariable("MONO_IOMAP", "all");
+            new dbConnection().App_DateFormat();
+            if (File.Exists(DbPath)) File.Delete(DbPath);
+            Exec(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VelteNiaVAT.sql")));
+            foreach (string s in sql) Exec(s);
+            dbConnection.GUserGroup = null;
+            dbConnection.GUserGroupId = 0;
+        }
+
+        public static void Exec(string sql)
+        {
+            using (var cn = new SqliteConnection("Data Source=" + DbPath))
+            {
+                cn.Open();
+                using (var cmd = cn.CreateCommand()) { cmd.CommandText = sql; cmd.ExecuteNonQuery(); }
+            }
+        }
+
+        public static List<object[]> Rows(string sql)
+        {
+            var rows = new List<object[]>();
+            using (var cn = new SqliteConnection("Data Source=" + DbPath))
+            {
+                cn.Open();
+                using (var cmd = cn.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    using (var r = cmd.ExecuteReader())
+                        while (r.Read()) { var v = new object[r.FieldCount]; r.GetValues(v); rows.Add(v); }
+                }
+            }
+            return rows;
+        }
+
+        public static void Setting(string key, string value)
+        {
+            Exec("INSERT INTO tblApplicationSettings (KeyName, KeyValue) VALUES ('" + key + "','" + value + "')");
+        }
+
+        public static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        public static void Call(object form, string method, params object[] args)
+        {
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        /// <summary>Clicks through the form's own Click handlers, as a user's click does.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>The billing screen as the program opens it: frmMain and its first MDI child.</summary>
+        public static frmRBill OpenBill(out frmMain main)
+        {
+            main = new frmMain();
+            main.Show();
+            Application.DoEvents();
+            return main.MdiChildren.OfType<frmRBill>().First();
+        }
+
+        public static Control Find(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true).First();
+        }
+
+        /// <summary>
+        /// Runs the action while a modal dialog (a message box, a dialog form) is up: each dialog
+        /// that opens is handed to onDialog, which must close it. Message texts are collected.
+        /// </summary>
+        public static List<string> WithDialogs(Action action, Action<Form> onDialog = null)
+        {
+            var texts = new List<string>();
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || f.IsDisposed || !seen.Add(f)) continue;
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        var field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        texts.Add(field == null ? f.Text : (string)field.GetValue(f));
+                        f.Close();
+                    }
+                    else if (onDialog != null) onDialog(f);
+                    else f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); Application.DoEvents(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+    }
+}
