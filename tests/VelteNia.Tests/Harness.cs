@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -26,6 +27,10 @@ namespace VelteNia.Tests
             if (File.Exists(DbPath)) File.Delete(DbPath);
             Exec(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VelteNiaVAT.sql")));
             foreach (string s in sql) Exec(s);
+            // the program's folder, as the program ships it
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Resources"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "ServerName.ini"), Path.Combine(Application.StartupPath, "Resources", "ServerName.ini"), true);
+            try { Interaction.DeleteSetting("Restaurant"); } catch (ArgumentException) { }
             dbConnection.GUserGroup = null;
             dbConnection.GUserGroupId = 0;
         }
