@@ -119,7 +119,7 @@ namespace VelteNia.Tests
             Assert.Equal("2002002360" + "5", db.GenerateBarcode("A1"));
             // a body of 12 or more is returned as it is
             Harness.Exec("INSERT INTO tblItem (ID, ItemName) VALUES (1, 'x')");
-            Assert.Equal(db.ItemCodeNumber("12345678901") + "1", db.GenerateBarcode("12345678901"));
+            Assert.Equal(db.ItemCodeNumber(new string('Z', 32)) + "1", db.GenerateBarcode(new string('Z', 32)));
 
             db.ItemClass = "Weighing";
             Assert.Equal("22123450", db.WtBarcode("12345", 8));
