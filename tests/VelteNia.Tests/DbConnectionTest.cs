@@ -115,16 +115,17 @@ namespace VelteNia.Tests
             // 'A' gives 10*2, then '1' (character code 49) doubles it and adds 49*4
             Assert.Equal("236", db.ItemCodeNumber("A1"));
             Assert.Equal("0", db.ItemCodeNumber("-"));
-            // body 236 + item count 0, padded with "200" while shorter than 12, check digit 5
+            // body 236 + item count 0, the "200" prefix added while the loop's bound (which shrinks as
+            // the body grows) allows, then the check digit 5
             Assert.Equal("2002002360" + "5", db.GenerateBarcode("A1"));
             // a body of 12 or more is returned as it is
             Harness.Exec("INSERT INTO tblItem (ID, ItemName) VALUES (1, 'x')");
             Assert.Equal(db.ItemCodeNumber(new string('Z', 32)) + "1", db.GenerateBarcode(new string('Z', 32)));
 
             db.ItemClass = "Weighing";
-            Assert.Equal("22123450", db.WtBarcode("12345", 8));
+            Assert.Equal("21234565", db.WtBarcode("123456", 8));
             db.BarIndx = "5";
-            Assert.Equal("2212345", db.WtBarcode("12345", 8));
+            Assert.Equal("2123456", db.WtBarcode("123456", 8));
         }
 
         [Fact]
