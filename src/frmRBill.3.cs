@@ -296,6 +296,25 @@ namespace VelteNia
 
         #region "grid"
         /// <summary>
+        /// The row buttons act on the first selected row, so selecting a row must leave it the only
+        /// one selected, as a single-select grid does on Windows; Mono's grid adds it to the
+        /// selection instead.
+        /// </summary>
+        private void dgv_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+        {
+            if ((e.StateChanged & DataGridViewElementStates.Selected) != 0 && e.Row.Selected)
+            {
+                foreach (DataGridViewRow row in dgv.Rows)
+                {
+                    if (row != e.Row && row.Selected)
+                    {
+                        row.Selected = false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Column 5 always opens the number pad. Column 6 opens it only when EditRateOnBilling is
         /// on. RowIndex -1 is the header row and is ignored.
         /// </summary>

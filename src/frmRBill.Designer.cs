@@ -656,6 +656,7 @@ namespace VelteNia
             // dgv
             // 
             dgv.Location = new System.Drawing.Point(340, 85);
+            dgv.MultiSelect = false;
             dgv.Name = "dgv";
             dgv.Size = new System.Drawing.Size(655, 280);
             dgv.TabIndex = 29;
@@ -669,6 +670,7 @@ namespace VelteNia
             dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             dgv.CellClick += dgv_CellClick;
             dgv.CellContentClick += dgv_CellContentClick;
+            dgv.RowStateChanged += dgv_RowStateChanged;
             // 
             // panel3
             // 

@@ -91,6 +91,37 @@ namespace VelteNia.Tests
             return main.MdiChildren.OfType<frmRBill>().First();
         }
 
+        /// <summary>Raises a control's event through its protected On... method, as input does.</summary>
+        public static void Raise(Control control, string onMethod, EventArgs args)
+        {
+            control.GetType().GetMethod(onMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
+            Application.DoEvents();
+        }
+
+        /// <summary>The button with this caption among a panel's buttons (the touch buttons).</summary>
+        public static Button ButtonIn(Control panel, string text)
+        {
+            return panel.Controls.OfType<Button>().First(b => b.Text == text);
+        }
+
+        /// <summary>
+        /// A shop: Drinks (Tea, 18% tax inside its rate) and Food (Rice, 5% on top), a table and a
+        /// waiter.
+        /// </summary>
+        public const string Shop =
+            "INSERT INTO tblCategory VALUES (1,'Drinks','True','Yes'), (2,'Food','True','Yes');" +
+            "INSERT INTO tblItem (ID,ItemId,ItemCode,ItemName,CategoryId,Category,PRate,SRate,MRP,ParcelRate,ACRate,OutPutTax,InputTax,CST,SalesInc,PurchaseInc,Active,Barcode,Class) VALUES " +
+            "(1,1,'TEA','Tea',1,'Drinks',50,118,118,130,125,18,0,0,'True','False','True','1001','Normal')," +
+            "(2,2,'RICE','Rice',2,'Food',60,100,100,110,105,5,0,0,'False','False','True','1002','Normal');" +
+            "INSERT INTO tblTable VALUES (1,1,'T1','True');" +
+            "INSERT INTO tblWaiter VALUES (1,1,'Ravi','Yes');" +
+            "INSERT INTO tblApplicationSettings (KeyName,KeyValue) VALUES ('SERVICETAX','10');";
+
+        public static string Cell(DataGridView dgv, int row, string column)
+        {
+            return Convert.ToString(dgv.Rows[row].Cells[column].Value);
+        }
+
         public static Control Find(Control parent, string name)
         {
             return parent.Controls.Find(name, true).First();
