@@ -552,7 +552,7 @@ namespace VelteNia
             {
                 for (int i = dgv.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (dgv.Rows[i].Cells["OrderId"].Value.ToString() == chk.Name)
+                    if (Convert.ToString(dgv.Rows[i].Cells["OrderId"].Value) == chk.Name)
                     {
                         dgv.Rows.RemoveAt(i);
                     }

@@ -220,6 +220,7 @@ namespace VelteNia
                     dgv.Rows[dgv.Rows.Count - 1].Cells["TaxAmt"].Value = dr["TaxAmount"].ToString();
                     dgv.Rows[dgv.Rows.Count - 1].Cells["Amount"].Value = dr["Amount"].ToString();
                     dgv.Rows[dgv.Rows.Count - 1].Cells["PRate"].Value = dr["PRate"].ToString();
+                    dgv.Rows[dgv.Rows.Count - 1].Cells["SalesInc"].Value = dr["SalesInc"].ToString();
                     // amt is rate times quantity, read back from the cells by column name. For
                     // example, Rate 120 and Qty 2.5 give "300.00". The columns written at indexes
                     // 5 and 6 are expected to be named Qty and Rate.

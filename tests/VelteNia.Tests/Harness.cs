@@ -122,6 +122,30 @@ namespace VelteNia.Tests
             return Convert.ToString(dgv.Rows[row].Cells[column].Value);
         }
 
+        static readonly HashSet<string> printed = new HashSet<string>();
+
+        /// <summary>
+        /// Waits for the CUPS PDF queue to finish and gives the text (pdftotext) of the PDFs it
+        /// wrote since the last call.
+        /// </summary>
+        public static List<string> PrintedNew()
+        {
+            for (int i = 0; i < 100 && Run("lpstat", "-o PDF").Trim() != ""; i++) System.Threading.Thread.Sleep(200);
+            System.Threading.Thread.Sleep(500);
+            return Directory.GetFiles("/var/spool/cups-pdf", "*.pdf", SearchOption.AllDirectories)
+                .Where(f => printed.Add(f))
+                .OrderBy(f => File.GetLastWriteTimeUtc(f))
+                .Select(f => Run("pdftotext", "-layout \"" + f + "\" -")).ToList();
+        }
+
+        public static string Run(string file, string args)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output;
+        }
+
         public static Control Find(Control parent, string name)
         {
             return parent.Controls.Find(name, true).First();
