@@ -171,7 +171,7 @@ namespace VelteNia.Tests
                         texts.Add(field == null ? f.Text : (string)field.GetValue(f));
                         f.Close();
                     }
-                    else if (onDialog != null) onDialog(f);
+                    else if (onDialog != null) f.BeginInvoke(onDialog, f);
                     else f.Close();
                 }
             };
