@@ -15,9 +15,9 @@ for i in $(seq 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/PDF -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
 
 # mail: a self-signed certificate that Mono trusts, and the SMTP stand-in
-openssl req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN=localhost \
+openssl req -x509 -newkey rsa:2048 -nodes -days 2 -subj "/CN=localhost/O=VelteNia test $(date +%s%N)" \
   -addext "subjectAltName=DNS:localhost,DNS:127.0.0.1" -keyout "$work/cert.key" -out "$work/cert.crt" 2>/dev/null
-cert-sync --user "$work/cert.crt" >/dev/null
+cert-sync --user "$work/cert.crt" >"$work/cert-sync.log"
 mkdir -p "$work/mail"
 /usr/bin/python3 stubs/smtp_server.py 127.0.0.1 587 "$work/cert.crt" "$work/cert.key" \
   report.sender@mail.example '<SMTP_PASSWORD>' "$work/mail" >"$work/smtp.log" 2>&1 &
