@@ -583,6 +583,8 @@ namespace VelteNia
         {
             frmKOT frm = new frmKOT();
             frm.MdiParent = this.MdiParent;
+            // The pending list takes in the orders saved there.
+            frm.FormClosed += delegate { KOTLoad(); };
             frm.Show();
         }
 

@@ -37,6 +37,7 @@ namespace VelteNia.Tests
             Assert.Equal(new[] { "1 1 2 118", "1 2 1 100" }, Harness.Rows("SELECT OrderId, ItemId, Qty, Rate FROM tblOrderDetail ORDER BY ID").Select(r => string.Join(" ", r)));
             Assert.Equal(0, ((DataGridView)Harness.Find(kot, "dgv")).Rows.Count);
             kot.Close();
+            Assert.Equal(new[] { "1" }, Harness.Get<CheckedListBox>(bill, "clbKOT").Items.Cast<object>().Select(o => o.ToString()));
 
             FlowLayoutPanel flpCategory = Harness.Get<FlowLayoutPanel>(bill, "flpCategory"), flp = Harness.Get<FlowLayoutPanel>(bill, "flp");
             DataGridView dgv = Harness.Get<DataGridView>(bill, "dgv");
