@@ -70,6 +70,22 @@ namespace VelteNia.Tests
         }
 
         [Fact]
+        public void SubCategoriesListTheirItems()
+        {
+            Open("INSERT INTO tblApplicationSettings (KeyName,KeyValue) VALUES ('SubCategory','True');",
+                "INSERT INTO tblSubCategory VALUES (7,'Hot','Drinks','Yes'); UPDATE tblItem SET SubCategory = 7 WHERE ID = 1;");
+            FlowLayoutPanel flpCategory = C<FlowLayoutPanel>("flpCategory");
+            Harness.Click(Harness.ButtonIn(flpCategory, "Food"));
+            Assert.Equal(new[] { "Drinks", "Food" }, flpCategory.Controls.Cast<Control>().Select(c => c.Text));
+            Harness.Click(Harness.ButtonIn(flpCategory, "Drinks"));
+            Assert.Equal(new[] { "Hot" }, flpCategory.Controls.Cast<Control>().Select(c => c.Text));
+            Harness.Click(Harness.ButtonIn(flpCategory, "Hot"));
+            Assert.Equal(new[] { "Tea" }, C<FlowLayoutPanel>("flp").Controls.Cast<Control>().Select(c => c.Text));
+            Harness.Click(C<Button>("btnCategoryLoad"));
+            Assert.Equal(new[] { "Drinks", "Food" }, flpCategory.Controls.Cast<Control>().Select(c => c.Text));
+        }
+
+        [Fact]
         public void MergingAndParcel()
         {
             Open("INSERT INTO tblApplicationSettings (KeyName,KeyValue) VALUES ('Merging','True');");
