@@ -667,15 +667,15 @@ namespace VelteNia
             {
                 SalesId = Id;
                 Qry = "UPDATE [tblSales] SET [SalesNo]=?,[SalesDate]=?,[MOP]=?,[Type]=?,[TableId]=?,[Table]=?,[WaiterName]=?,[CustomerId]=?,[CustomerName]=?,[PAX]=?,[GrossAmount]=?,[Discount]=?,[NetAmount]=?,[TaxAmount]=?,[ServiceTax]=?,[Amount]=?,[OtherExpense]=?,[BillDiscount]=?,[TotalAmount]=?,[Narration]=?,[UserId]=?,[Date]=? WHERE [ID]=?";
-                obj.ExecuteQuery(Qry, values.Concat(new object[] { SalesId }).ToArray());
                 obj.ExecuteQuery("DELETE FROM [tblSalesDetail] WHERE [SalesId]=?", SalesId);
             }
             else
             {
                 SalesId = obj.GetNewID("tblSales", "ID", "");
                 Qry = "INSERT INTO [tblSales] ([SalesNo],[SalesDate],[MOP],[Type],[TableId],[Table],[WaiterName],[CustomerId],[CustomerName],[PAX],[GrossAmount],[Discount],[NetAmount],[TaxAmount],[ServiceTax],[Amount],[OtherExpense],[BillDiscount],[TotalAmount],[Narration],[UserId],[Date],[ID]) VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
-                obj.ExecuteQuery(Qry, values.Concat(new object[] { SalesId }).ToArray());
             }
+            // The header's values, then its ID: the WHERE of the update, the last column of the insert.
+            obj.ExecuteQuery(Qry, values.Concat(new object[] { SalesId }).ToArray());
 
             Qry = "INSERT INTO [tblSalesDetail] ([SalesId],[CategoryId],[Category],[ItemId],[ItemCode],[ItemName],[Qty],[Rate],[PRate],[GrossAmount],[Discount],[NetAmount],[TaxPer],[TaxAmount],[Amount],[Order]) VALUES (?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
             for (int i = 0; i < dgv.Rows.Count; i++)
