@@ -1,6 +1,6 @@
 -- VelteNia's database: every table and column that the program's SQL names. The program opens it
 -- as an Access file; here it is an SQLite file (see stubs/OleDb). Tables only, no rows.
-CREATE TABLE [tblApplicationSettings] ([ID] INTEGER PRIMARY KEY, [KeyName] TEXT, [KeyValue] TEXT);
+CREATE TABLE [tblApplicationSettings] ([ID] INTEGER PRIMARY KEY, [KeyName] TEXT COLLATE NOCASE, [KeyValue] TEXT COLLATE NOCASE);
 CREATE TABLE [tblUserGroup] ([ID] INTEGER PRIMARY KEY, [UserGroup] TEXT);
 CREATE TABLE [tblPermission] ([ID] INTEGER PRIMARY KEY, [UserGroupId] INTEGER, [Permission] TEXT,
   [CREATE] BOOLEAN, [VIEW] BOOLEAN, [UPDATE] BOOLEAN, [DELETE] BOOLEAN, [PRINT] BOOLEAN, [CANCEL] BOOLEAN);

@@ -227,8 +227,8 @@ namespace VelteNia
             // lines before discounts. Gross 200 with inclusive tax 18 at a rate of 10 gives 21.80.
             lblServiceTax.Text = (((Gross + temTotalTax) * obj.ServiceTax) / 100).ToString("0.00");
             // The total reads the service charge back from its label, so it uses the value already
-            // rounded to two places.
-            lblTotal.Text = (Amt - dec + (Convert.ToDouble(lblServiceTax.Text))).ToString("0.00");
+            // rounded to two places. The other expense in its box is added on top of tmpTotal.
+            lblTotal.Text = (Amt - dec + (Convert.ToDouble(lblServiceTax.Text)) + Convert.ToDouble(txtOtherExpense.Text)).ToString("0.00");
             tmpSum = Amt;
             // This is the total before the bill discount, while tmpTotal below is the total after
             // it.
@@ -689,6 +689,11 @@ namespace VelteNia
                 if (Convert.ToInt32(cells["OrderId"].Value) != 0)
                 {
                     obj.ExecuteQuery("UPDATE [tblOrder] SET [Processed]='Yes' WHERE [OrderId]=?", Convert.ToInt32(cells["OrderId"].Value));
+                    // The billed order's check box leaves the item panel.
+                    if (flp.Controls[cells["OrderId"].Value.ToString()] is CheckBox)
+                    {
+                        flp.Controls.RemoveByKey(cells["OrderId"].Value.ToString());
+                    }
                 }
             }
 
@@ -705,6 +710,10 @@ namespace VelteNia
             txtOtherExpense.Text = "0";
             Reset();
             Summaton();
+            // The next bill starts with the charge type a newly opened bill has.
+            GetWindow();
+            lblOrderMode.Text = cmbCharge.Text;
+            chkSelectAll.Checked = false;
         }
 
         private void PrintBill()

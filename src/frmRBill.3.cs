@@ -394,7 +394,7 @@ namespace VelteNia
                 Convert.ToDouble(txtDiscount.Text);
                 tmpTotal = tmpTotal+tmpDiscount;
                 tmpTotal = tmpTotal - Convert.ToDouble(txtDiscount.Text);
-                lblTotal.Text = tmpTotal.ToString("0.00");
+                lblTotal.Text = (tmpTotal + Convert.ToDouble(txtOtherExpense.Text)).ToString("0.00");
             }
             catch ( Exception)
             {

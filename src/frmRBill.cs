@@ -168,6 +168,10 @@ namespace VelteNia
                     lblServiceTax.Text = dr["ServiceTax"].ToString();
                     lblAmount.Text = dr["Amount"].ToString();
                     txtDiscount.Text = dr["BillDiscount"].ToString();
+                    txtOtherExpense.Text = dr["OtherExpense"].ToString();
+                    // The stored customer stays selected until the Customer button picks another.
+                    cmbCustomer.Items.Add(new Customer(Convert.ToInt32(dr["CustomerId"]), dr["CustomerName"].ToString()));
+                    cmbCustomer.SelectedIndex = 1;
                     // TotalAmount is formatted to two decimals. The other amounts are shown as
                     // stored.
                     lblTotal.Text = Convert.ToDecimal( dr["TotalAmount"]).ToString("0.00");
@@ -833,8 +837,7 @@ namespace VelteNia
             if (obj.ApplicationSettings("SubCategory"))
             {
                 SubCategoryLoad(btn.Text);
-                // SubCategoryLoad sets SubCat back to false before it returns, and leaves it
-                // untouched when the category has no sub-categories.
+                // SubCat says whether this call listed sub-categories.
                 if (SubCat == true)
                 {
                     flp.Controls.Clear();
@@ -887,6 +890,7 @@ namespace VelteNia
             // goes on to list the category's items directly.
             if (dset.Tables[0].Rows.Count == 0)
             {
+                SubCat = false;
                 return;
             }
 
@@ -925,7 +929,6 @@ namespace VelteNia
                 btncategory.Click += new EventHandler(btnSubCategory_Click);
                 flpCategory.Controls.Add(btncategory);
             }
-            SubCat = false;
         }
 
         private void btnSubCategory_Click(object sender, EventArgs e)

@@ -112,7 +112,8 @@ namespace VelteNia
                             double _TotalCost = 0;
                             for (int _i = 0; _i < dsh.Tables[0].Rows.Count; _i++)
                             {
-                                _TotalCost = Convert.ToDouble(dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Value) + Convert.ToDouble(dsh.Tables[0].Rows[_i][_Column]);
+                                // A DBNull counts as the 0 its cell shows.
+                                _TotalCost = Convert.ToDouble(dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Value) + (dsh.Tables[0].Rows[_i][_Column] as double? ?? 0);
                                 dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Value = _TotalCost.ToString("0.00") ;
                                 dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Style.Font = new System.Drawing.Font("Microsoft Sans serif", 9, FontStyle.Bold);
                                 dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Style.Alignment = DataGridViewContentAlignment.MiddleRight;

@@ -72,17 +72,21 @@ namespace VelteNia.Tests
         [Fact]
         public void SubCategoriesListTheirItems()
         {
-            Open("INSERT INTO tblApplicationSettings (KeyName,KeyValue) VALUES ('SubCategory','True');",
+            // one settings row, in other case, serves both item lists' DISPLAYITEMCODE lookups
+            Open("INSERT INTO tblApplicationSettings (KeyName,KeyValue) VALUES ('SubCategory','True'), ('DISPLAYITEMCODE','true');",
                 "INSERT INTO tblSubCategory VALUES (7,'Hot','Drinks','Yes'); UPDATE tblItem SET SubCategory = 7 WHERE ID = 1;");
-            FlowLayoutPanel flpCategory = C<FlowLayoutPanel>("flpCategory");
-            Harness.Click(Harness.ButtonIn(flpCategory, "Food"));
-            Assert.Equal(new[] { "Drinks", "Food" }, flpCategory.Controls.Cast<Control>().Select(c => c.Text));
+            FlowLayoutPanel flpCategory = C<FlowLayoutPanel>("flpCategory"), flp = C<FlowLayoutPanel>("flp");
             Harness.Click(Harness.ButtonIn(flpCategory, "Drinks"));
             Assert.Equal(new[] { "Hot" }, flpCategory.Controls.Cast<Control>().Select(c => c.Text));
-            Harness.Click(Harness.ButtonIn(flpCategory, "Hot"));
-            Assert.Equal(new[] { "Tea" }, C<FlowLayoutPanel>("flp").Controls.Cast<Control>().Select(c => c.Text));
+            Assert.Empty(flp.Controls);
             Harness.Click(C<Button>("btnCategoryLoad"));
             Assert.Equal(new[] { "Drinks", "Food" }, flpCategory.Controls.Cast<Control>().Select(c => c.Text));
+            Harness.Click(Harness.ButtonIn(flpCategory, "Food"));
+            Assert.Equal(new[] { "Drinks", "Food" }, flpCategory.Controls.Cast<Control>().Select(c => c.Text));
+            Assert.Equal(new[] { "RICE" }, flp.Controls.Cast<Control>().Select(c => c.Text));
+            Harness.Click(Harness.ButtonIn(flpCategory, "Drinks"));
+            Harness.Click(Harness.ButtonIn(flpCategory, "Hot"));
+            Assert.Equal(new[] { "TEA" }, flp.Controls.Cast<Control>().Select(c => c.Text));
         }
 
         [Fact]
@@ -201,6 +205,11 @@ namespace VelteNia.Tests
             Assert.Equal("258.75", Text("lblTotal"));
             C<TextBox>("txtOtherExpense").Text = "50";
             Assert.Equal("308.75", Text("lblTotal"));
+            // the expense stays in the total when the lines or the discount change
+            ClickItem("Food", "Rice");
+            Assert.Equal("423.75", Text("lblTotal"));
+            C<TextBox>("txtDisPer").Text = "20";
+            Assert.Equal("372.00", Text("lblTotal"));
         }
 
         [Fact]

@@ -66,6 +66,8 @@ namespace VelteNia.Tests
             Harness.Click(Harness.Get<Button>(bill, "btnSave"));
             Assert.Equal("Yes", Harness.Rows("SELECT Processed FROM tblOrder").Single()[0]);
             Assert.Empty(Harness.Get<CheckedListBox>(bill, "clbKOT").Items);
+            Assert.Empty(flp.Controls.OfType<CheckBox>());
+            Assert.False(Harness.Get<CheckBox>(bill, "chkSelectAll").Checked);
             main.Close();
         }
 

@@ -73,6 +73,7 @@ namespace VelteNia.Tests
             table.Columns.Add("Amount", typeof(double));
             table.Rows.Add("10", new DateTime(2026, 3, 5), 2, 150.456);
             table.Rows.Add("", new DateTime(2026, 3, 5), 1, 49.5);
+            table.Rows.Add("11", new DateTime(2026, 3, 5), 0, DBNull.Value);
             DataSet ds = new DataSet();
             ds.Tables.Add(table);
             frmMain m;
@@ -84,7 +85,7 @@ namespace VelteNia.Tests
             report.Show();
             Application.DoEvents();
             Assert.Equal("Hourly()", Harness.Get<Label>(report, "lblHeading").Text);
-            Assert.Equal(new[] { new[] { "10", "05-Mar-2026", "2", "150.46" }, new[] { "0", "05-Mar-2026", "1", "49.50" }, new[] { "-", "-", "-", "199.96" } }, Grid(report));
+            Assert.Equal(new[] { new[] { "10", "05-Mar-2026", "2", "150.46" }, new[] { "0", "05-Mar-2026", "1", "49.50" }, new[] { "11", "05-Mar-2026", "0", "0" }, new[] { "-", "-", "-", "199.96" } }, Grid(report));
             Assert.NotNull(report.BackgroundImage);
             report.BackgroundImage = null;
             report.ThemeLoad();

@@ -13,7 +13,7 @@ namespace VelteNia.Tests
 
         public SaveTest()
         {
-            Harness.FreshDb(Harness.Shop, "INSERT INTO tblRestaurantSettings (RestaurantName, Address) VALUES ('Velte Cafe', '1 Main Road')");
+            Harness.FreshDb(Harness.Shop, "INSERT INTO tblRestaurantSettings (RestaurantName, Address) VALUES ('Velte Cafe', '1 Main Road'); INSERT INTO tblCustomer VALUES (1, 'Anu')");
         }
 
         public void Dispose()
@@ -43,10 +43,16 @@ namespace VelteNia.Tests
             Harness.Click(Harness.ButtonIn(C<FlowLayoutPanel>(bill, "flpCategory"), "Ravi"));
             C<TextBox>(bill, "txtPax").Text = "3";
             C<TextBox>(bill, "txtNarration").Text = "window seat";
+            Harness.WithDialogs(() => Harness.Click(C<Button>(bill, "btnCust")), dialog =>
+            {
+                ((ListBox)Harness.Find(dialog, "lstCustomer")).SelectedIndex = 0;
+                Harness.Click(Harness.Find(dialog, "btnOK"));
+            });
+            C<TextBox>(bill, "txtOtherExpense").Text = "7.5";
             Harness.Click(C<Button>(bill, "btnSave"));
 
-            var sale = Harness.Rows("SELECT ID, SalesNo, MOP, Type, TableId, [Table], WaiterName, PAX, Narration, GrossAmount, TaxAmount, ServiceTax, TotalAmount, UserId FROM tblSales").Single();
-            Assert.Equal(new object[] { 1L, 1L, "Cash", "Normal", 1L, "T1", "Ravi", "3", "window seat", 200.0, 23.0, 21.8, 244.8, 0L }, sale);
+            var sale = Harness.Rows("SELECT ID, SalesNo, MOP, Type, TableId, [Table], WaiterName, CustomerId, CustomerName, PAX, Narration, GrossAmount, TaxAmount, ServiceTax, OtherExpense, TotalAmount, UserId FROM tblSales").Single();
+            Assert.Equal(new object[] { 1L, 1L, "Cash", "Normal", 1L, "T1", "Ravi", 1L, "Anu", "3", "window seat", 200.0, 23.0, 21.8, 7.5, 252.3, 0L }, sale);
             var lines = Harness.Rows("SELECT SalesId, ItemId, ItemName, Qty, Rate, TaxAmount, Amount, [Order] FROM tblSalesDetail ORDER BY [Order]");
             Assert.Equal(new object[] { 1L, 1L, "Tea", 1.0, 118.0, 18.0, 118.0, 1L }, lines[0]);
             Assert.Equal(new object[] { 1L, 2L, "Rice", 1.0, 100.0, 5.0, 105.0, 2L }, lines[1]);
@@ -60,16 +66,19 @@ namespace VelteNia.Tests
             edit.Show();
             Application.DoEvents();
             DataGridView dgv = C<DataGridView>(edit, "dgv");
-            Assert.Equal(new[] { "1", "Cash", "Normal", "T1", "Ravi", "3", "window seat", "244.80", "5.00", "21.8" },
-                new[] { "lblBillNo", "cmbMOP", "cmbCharge", "cmbTable", "lblWaiter", "txtPax", "txtNarration", "lblTotal", "lblTaxAmt", "lblServiceTax" }.Select(n => C<Control>(edit, n).Text));
+            Assert.Equal(new[] { "1", "Cash", "Normal", "T1", "Ravi", "3", "window seat", "7.5", "252.30", "5.00", "21.8" },
+                new[] { "lblBillNo", "cmbMOP", "cmbCharge", "cmbTable", "lblWaiter", "txtPax", "txtNarration", "txtOtherExpense", "lblTotal", "lblTaxAmt", "lblServiceTax" }.Select(n => C<Control>(edit, n).Text));
             Assert.Equal(new[] { "Tea", "Rice" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ItemName"].Value.ToString()));
 
             dgv.Rows[1].Selected = true;
             Harness.Click(C<Button>(edit, "btnQtyPlus"));
+            Harness.Click(C<Button>(edit, "btnOrder"));
+            Harness.Click(Harness.ButtonIn(C<FlowLayoutPanel>(edit, "flpCategory"), "Parcel"));
             Harness.Click(C<Button>(edit, "btnSave"));
-            Assert.Equal(new object[] { 1L, 1L, 359.8 }, Harness.Rows("SELECT ID, SalesNo, TotalAmount FROM tblSales").Single());
+            Assert.Equal(new object[] { 1L, 1L, "Parcel", 1L, "Anu", 7.5, 367.3 }, Harness.Rows("SELECT ID, SalesNo, Type, CustomerId, CustomerName, OtherExpense, TotalAmount FROM tblSales").Single());
             Assert.Equal(new[] { 1.0, 2.0 }, Harness.Rows("SELECT Qty FROM tblSalesDetail ORDER BY [Order]").Select(r => (double)r[0]));
-            Assert.Equal("2", C<Label>(edit, "lblBillNo").Text);
+            // the next bill starts as a newly opened one
+            Assert.Equal(new[] { "2", "Normal", "Normal" }, new[] { "lblBillNo", "cmbCharge", "lblOrderMode" }.Select(n => C<Control>(edit, n).Text));
         }
 
         [Fact]
