@@ -205,7 +205,7 @@ namespace VelteNia
             }
             else
             {
-                // The lookup runs on a fresh instance with its own connection, which is left open
+                // The lookup runs on a fresh instance with its own connection, which is closed
                 // after the call.
                 dbConnection cls = new dbConnection();
                 DataSet ds = new DataSet();
@@ -215,6 +215,7 @@ namespace VelteNia
                 string sql = "SELECT [CREATE],[VIEW],[UPDATE],[DELETE],[PRINT],[CANCEL] FROM [tblPermission] WHERE [Permission]=? AND [UserGroupId]=" + GUserGroupId;
 
                 ds = cls.SelectWithParameters(sql, Permission);
+                cls.CloseConnection();
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -239,6 +240,7 @@ namespace VelteNia
                 // missing key and a key set to anything else both return false.
                 string sql = "SELECT [KeyName],[KeyValue] FROM [tblApplicationSettings] WHERE [KeyName]=? AND [KeyValue]='True' ";
                 ds = cls.SelectWithParameters(sql, KeyName);
+                cls.CloseConnection();
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -303,6 +305,7 @@ namespace VelteNia
                 dbConnection cls = new dbConnection();
                 string sql = "SELECT MAX(ID) FROM tblUserGroup";
                 ds = cls.ExecuteSelectQuery(sql);
+                cls.CloseConnection();
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     return Convert.ToInt32(ds.Tables[0].Rows[0][0]);
@@ -360,23 +363,23 @@ namespace VelteNia
             {
 
                 // VchDate is compared against the text form of SalesDate, so it must be formatted
-                // the same way as that conversion produces.
-                string sql = "SELECT MAX(" + Field + ") FROM " + tblName + " WHERE CONVERT(VARCHAR(10),[SalesDate],110)=? ";
+                // the same way as that conversion produces: mm-dd-yyyy.
+                string sql = "SELECT MAX(" + Field + ") FROM " + tblName + " WHERE Format([SalesDate],'mm-dd-yyyy')=? ";
                 if (Condition != "")
                 {
                     sql = sql + " AND " + Condition;
                 }
                 dbConnection cls = new dbConnection();
                 int MaxId;
-                // ExecuteWithParameters returns the affected row count as an int.
-                object val = cls.ExecuteWithParameters(sql, VchDate);
+                // MAX gives one row, with DBNull when no row matches.
+                object val = cls.SelectWithParameters(sql, VchDate).Tables[0].Rows[0][0];
                 if (DBNull.Value.Equals(val))
                 {
                     MaxId = 1;
                 }
                 else
                 {
-                    MaxId = (int)val;
+                    MaxId = Convert.ToInt32(val);
                     MaxId = MaxId + 1;
                 }
                 cls.CloseConnection();
@@ -414,12 +417,14 @@ namespace VelteNia
         public void GetSource()
         {
             string Path1 = Application.StartupPath + @"\Resources\ServerName.ini";
-            StreamReader sr = new StreamReader(Path1);
-            ServerName = sr.ReadLine();
-            Database = sr.ReadLine();
-            UserName = sr.ReadLine();
-            Password = sr.ReadLine();
-            ServerRole = sr.ReadLine();
+            using (StreamReader sr = new StreamReader(Path1))
+            {
+                ServerName = sr.ReadLine();
+                Database = sr.ReadLine();
+                UserName = sr.ReadLine();
+                Password = sr.ReadLine();
+                ServerRole = sr.ReadLine();
+            }
         }
 
         /// <summary>
@@ -643,20 +648,18 @@ namespace VelteNia
                 {
                     ind = "";
                 }
-                // The short body is padded on the left to barlength, with one copy of the
-                // three-character prefix added per missing character, so the result may exceed
-                // barlength. Weighing items get no padding at all.
-                for (int i = 0; i <= barlength - REF.Length - 1; i++)
+                // The short body is padded on the left with zeros to barlength, behind the
+                // three-character prefix. Weighing items get no padding at all.
+                if (ind != "")
                 {
-                    REF = ind + REF;
+                    REF = ind + REF.PadLeft(barlength - ind.Length, '0');
                 }
                 int Odd = 0;
                 int Even = 0;
                 int Tot = 0;
                 int n = 0;
 
-                // At most ten digits are summed; with a 12-digit default only the first ten count,
-                // and lengths 1 and 2 would read past the end.
+                // Every digit is summed; length 1 would read past the end.
                 switch (REF.Length)
                 {
                     case 1:
@@ -700,8 +703,14 @@ namespace VelteNia
                         Even = Convert.ToInt32(REF.Substring(1, 1)) + Convert.ToInt32(REF.Substring(3, 1)) + Convert.ToInt32(REF.Substring(5, 1)) + Convert.ToInt32(REF.Substring(7, 1)) + Convert.ToInt32(REF.Substring(9, 1));
                         break;
                     default:
-                        Odd = Convert.ToInt32(REF.Substring(0, 1)) + Convert.ToInt32(REF.Substring(2, 1)) + Convert.ToInt32(REF.Substring(4, 1)) + Convert.ToInt32(REF.Substring(6, 1)) + Convert.ToInt32(REF.Substring(8, 1));
-                        Even = Convert.ToInt32(REF.Substring(1, 1)) + Convert.ToInt32(REF.Substring(3, 1)) + Convert.ToInt32(REF.Substring(5, 1)) + Convert.ToInt32(REF.Substring(7, 1)) + Convert.ToInt32(REF.Substring(9, 1));
+                        for (int i = 0; i < REF.Length; i += 2)
+                        {
+                            Odd = Odd + Convert.ToInt32(REF.Substring(i, 1));
+                        }
+                        for (int i = 1; i < REF.Length; i += 2)
+                        {
+                            Even = Even + Convert.ToInt32(REF.Substring(i, 1));
+                        }
                         break;
                 }
                 // Odd positions weigh 1 and even positions weigh 3. The check digit brings the
@@ -733,7 +742,7 @@ namespace VelteNia
             {
                 ind = "2";
             }
-            for (int i = 0; i <= n - REF.Length - 1; i++)
+            for (int i = REF.Length; i < n; i++)
             {
                 REF = ind + REF;
             }
@@ -743,8 +752,7 @@ namespace VelteNia
             int Tot = 0;
             int m = 0;
 
-            // The switch is on length - 1, so the last character is left out of the sum. Cases 8
-            // and 9 add the same positions.
+            // The switch is on length - 1, so the last character is left out of the sum.
             switch (REF.Length-1)
             {
                 case 1:
@@ -780,7 +788,7 @@ namespace VelteNia
                     Even = Convert.ToInt32(REF.Substring(1, 1)) + Convert.ToInt32(REF.Substring(3, 1)) + Convert.ToInt32(REF.Substring(5, 1)) + Convert.ToInt32(REF.Substring(7, 1));
                     break;
                 case 9:
-                    Odd = Convert.ToInt32(REF.Substring(0, 1)) + Convert.ToInt32(REF.Substring(2, 1)) + Convert.ToInt32(REF.Substring(4, 1)) + Convert.ToInt32(REF.Substring(6, 1));
+                    Odd = Convert.ToInt32(REF.Substring(0, 1)) + Convert.ToInt32(REF.Substring(2, 1)) + Convert.ToInt32(REF.Substring(4, 1)) + Convert.ToInt32(REF.Substring(6, 1)) + Convert.ToInt32(REF.Substring(8, 1));
                     Even = Convert.ToInt32(REF.Substring(1, 1)) + Convert.ToInt32(REF.Substring(3, 1)) + Convert.ToInt32(REF.Substring(5, 1)) + Convert.ToInt32(REF.Substring(7, 1));
                     break;
                 case 10:
@@ -788,8 +796,14 @@ namespace VelteNia
                     Even = Convert.ToInt32(REF.Substring(1, 1)) + Convert.ToInt32(REF.Substring(3, 1)) + Convert.ToInt32(REF.Substring(5, 1)) + Convert.ToInt32(REF.Substring(7, 1)) + Convert.ToInt32(REF.Substring(9, 1));
                     break;
                 default:
-                    Odd = Convert.ToInt32(REF.Substring(0, 1)) + Convert.ToInt32(REF.Substring(2, 1)) + Convert.ToInt32(REF.Substring(4, 1)) + Convert.ToInt32(REF.Substring(6, 1)) + Convert.ToInt32(REF.Substring(8, 1));
-                    Even = Convert.ToInt32(REF.Substring(1, 1)) + Convert.ToInt32(REF.Substring(3, 1)) + Convert.ToInt32(REF.Substring(5, 1)) + Convert.ToInt32(REF.Substring(7, 1)) + Convert.ToInt32(REF.Substring(9, 1));
+                    for (int i = 0; i < REF.Length - 1; i += 2)
+                    {
+                        Odd = Odd + Convert.ToInt32(REF.Substring(i, 1));
+                    }
+                    for (int i = 1; i < REF.Length - 1; i += 2)
+                    {
+                        Even = Even + Convert.ToInt32(REF.Substring(i, 1));
+                    }
                     break;
             }
             Tot = Odd + Even * 3;
@@ -825,16 +839,14 @@ namespace VelteNia
             {
                 if (char.IsDigit(code))
                 {
-                    // Convert.ToInt32 of a char gives its character code, not its digit value; for
-                    // example '5' adds 53 × 2m.
-                    NumStr = NumStr + NumStr + (Convert.ToInt32(code) * (m * 2));
+                    // The digit's value, for example '5' adds 5 × 2m.
+                    NumStr = NumStr + NumStr + ((int)char.GetNumericValue(code) * (m * 2));
                 }
                 else if (char.IsLetter(code))
                 {
-                    // Letters map to values from 10 upward. G and H both map to 16, and every
-                    // letter after them is one lower than its place in the alphabet would give.
-                    // The " " case never runs, because a space is not a letter. Other characters
-                    // add nothing but still advance the position.
+                    // Letters map to values from 10 upward, A 10 to Z 35. The " " case never runs,
+                    // because a space is not a letter. Other characters add nothing but still
+                    // advance the position.
                     switch (code.ToString().ToUpper())
                     {
                         case "A":
@@ -859,61 +871,61 @@ namespace VelteNia
                             NumStr = NumStr + NumStr + (16 * (m * 2));
                             break;
                         case "H":
-                            NumStr = NumStr + NumStr + (16 * (m * 2));
-                            break;
-                        case "I":
                             NumStr = NumStr + NumStr + (17 * (m * 2));
                             break;
-                        case "J":
+                        case "I":
                             NumStr = NumStr + NumStr + (18 * (m * 2));
                             break;
-                        case "K":
+                        case "J":
                             NumStr = NumStr + NumStr + (19 * (m * 2));
                             break;
-                        case "L":
+                        case "K":
                             NumStr = NumStr + NumStr + (20 * (m * 2));
                             break;
-                        case "M":
+                        case "L":
                             NumStr = NumStr + NumStr + (21 * (m * 2));
                             break;
-                        case "N":
+                        case "M":
                             NumStr = NumStr + NumStr + (22 * (m * 2));
                             break;
-                        case "O":
+                        case "N":
                             NumStr = NumStr + NumStr + (23 * (m * 2));
                             break;
-                        case "P":
+                        case "O":
                             NumStr = NumStr + NumStr + (24 * (m * 2));
                             break;
-                        case "Q":
+                        case "P":
                             NumStr = NumStr + NumStr + (25 * (m * 2));
                             break;
-                        case "R":
+                        case "Q":
                             NumStr = NumStr + NumStr + (26 * (m * 2));
                             break;
-                        case "S":
+                        case "R":
                             NumStr = NumStr + NumStr + (27 * (m * 2));
                             break;
-                        case "T":
+                        case "S":
                             NumStr = NumStr + NumStr + (28 * (m * 2));
                             break;
-                        case "U":
+                        case "T":
                             NumStr = NumStr + NumStr + (29 * (m * 2));
                             break;
-                        case "V":
+                        case "U":
                             NumStr = NumStr + NumStr + (30 * (m * 2));
                             break;
-                        case "W":
+                        case "V":
                             NumStr = NumStr + NumStr + (31 * (m * 2));
                             break;
-                        case "X":
+                        case "W":
                             NumStr = NumStr + NumStr + (32 * (m * 2));
                             break;
-                        case "Y":
+                        case "X":
                             NumStr = NumStr + NumStr + (33 * (m * 2));
                             break;
-                        case "Z":
+                        case "Y":
                             NumStr = NumStr + NumStr + (34 * (m * 2));
+                            break;
+                        case "Z":
+                            NumStr = NumStr + NumStr + (35 * (m * 2));
                             break;
                         case " ":
                             NumStr = NumStr + NumStr + (35 * (m * 2));
@@ -937,6 +949,7 @@ namespace VelteNia
                 dbConnection cls = new dbConnection();
                 string sql = "select count(*) from tblitem";
                 ds = cls.ExecuteSelectQuery(sql);
+                cls.CloseConnection();
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     return Convert.ToInt32(ds.Tables[0].Rows[0][0]);

@@ -1,8 +1,10 @@
 // Stand-in for System.Data.OleDb: the Access (ACE OLE DB) provider exists only on Windows, so these
 // classes, with just the members VelteNia calls, run its SQL on SQLite through Mono.Data.Sqlite.
 // The Data Source path of the connection string is used (backslashes made '/'); Provider and the
-// password are ignored. "?" markers are bound by position, as OLE DB does.
+// password are ignored. "?" markers are bound by position, as OLE DB does. Access's Format, which
+// the code's SQL calls, is added to SQLite as a function.
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Mono.Data.Sqlite;
 
@@ -11,6 +13,11 @@ namespace System.Data.OleDb
     public class OleDbConnection : IDisposable
     {
         internal readonly SqliteConnection Inner;
+
+        static OleDbConnection()
+        {
+            SqliteFunction.RegisterFunction(typeof(FormatFunction));
+        }
 
         public OleDbConnection(string connectionString)
         {
@@ -129,6 +136,24 @@ namespace System.Data.OleDb
             {
                 return adapter.Fill(dataTable);
             }
+        }
+    }
+
+    /// <summary>
+    /// Access's Format(date, pattern): the date (SQLite keeps it as text) written in the pattern,
+    /// in which m stands for the month and n for the minute. A null date gives null.
+    /// </summary>
+    [SqliteFunction(Name = "Format", Arguments = 2, FuncType = FunctionType.Scalar)]
+    internal class FormatFunction : SqliteFunction
+    {
+        public override object Invoke(object[] args)
+        {
+            if (args[0] == null || args[0] is DBNull)
+            {
+                return DBNull.Value;
+            }
+            DateTime date = DateTime.Parse(Convert.ToString(args[0], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+            return date.ToString(Convert.ToString(args[1]).Replace('m', 'M').Replace('n', 'm'), CultureInfo.InvariantCulture);
         }
     }
 }

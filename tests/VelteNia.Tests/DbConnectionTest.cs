@@ -62,7 +62,11 @@ namespace VelteNia.Tests
             Assert.Equal(0, db.GetUserMaxId());
             Harness.Exec("INSERT INTO tblUserGroup (ID, UserGroup) VALUES (3, 'ADMIN'), (5, 'CASHIER')");
             Assert.Equal(5, db.GetUserMaxId());
-            Assert.Equal(0, db.GetDayID("tblSales", "SalesNo", "12-14-2026", ""));
+            // the day's numbers: dates stored as the bill stores them, a bound DateTime
+            foreach (var sale in new[] { Tuple.Create(4, 14, 10), Tuple.Create(6, 14, 18), Tuple.Create(9, 15, 9) })
+                db.ExecuteQuery("INSERT INTO [tblSales] ([SalesNo],[SalesDate]) VALUES ({0},{1})", sale.Item1, new DateTime(2026, 12, sale.Item2, sale.Item3, 30, 0));
+            Assert.Equal(7, db.GetDayID("tblSales", "SalesNo", "12-14-2026", ""));
+            Assert.Equal(1, db.GetDayID("tblSales", "SalesNo", "12-16-2026", ""));
         }
 
         [Fact]
@@ -112,18 +116,23 @@ namespace VelteNia.Tests
             db.LoadScale();
             Assert.Equal(new object[] { "2", "8", "7", 1, true }, new object[] { db.BarConst, db.BarIndx, db.BarWtIndx, db.constLen, db.wtScale });
 
-            // 'A' gives 10*2, then '1' (character code 49) doubles it and adds 49*4
-            Assert.Equal("236", db.ItemCodeNumber("A1"));
+            // 'A' gives 10*2, then '1' doubles it and adds 1*4
+            Assert.Equal("44", db.ItemCodeNumber("A1"));
             Assert.Equal("0", db.ItemCodeNumber("-"));
-            // body 236 + item count 0, the "200" prefix added while the loop's bound (which shrinks as
-            // the body grows) allows, then the check digit 5
-            Assert.Equal("2002002360" + "5", db.GenerateBarcode("A1"));
+            // body 144 (Z1) + item count 0, behind the "200" prefix and zeros to 12 digits, then
+            // the check digit of all 12
+            Assert.Equal("200000001440" + "1", db.GenerateBarcode("Z1"));
             // a body of 12 or more is returned as it is
             Harness.Exec("INSERT INTO tblItem (ID, ItemName) VALUES (1, 'x')");
             Assert.Equal(db.ItemCodeNumber(new string('Z', 32)) + "1", db.GenerateBarcode(new string('Z', 32)));
 
             db.ItemClass = "Weighing";
             Assert.Equal("21234565", db.WtBarcode("123456", 8));
+            // padded with "2" to 7; the sums leave out the last character
+            Assert.Equal("22212346", db.WtBarcode("1234", 8));
+            db.BarIndx = "13";
+            Assert.Equal("21234567890", db.WtBarcode("123456789", 11));
+            Assert.Equal("1234567890124", db.WtBarcode("123456789012", 13));
             db.BarIndx = "5";
             Assert.Equal("2123456", db.WtBarcode("123456", 8));
         }
