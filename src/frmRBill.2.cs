@@ -69,12 +69,9 @@ namespace VelteNia
                                 {
                                     string itemname = dgv.Rows[i].Cells[4].Value.ToString();
 
-                                    // This removes every occurrence of the name's last three
-                                    // characters and then appends "(P)", so a name already ending
-                                    // in "(P)" keeps a single suffix. A name shorter than three
-                                    // characters throws.
-                                    string lastchar = itemname.Substring(itemname.Length - 3, 3);
-                                    string tmp1 = itemname.Replace(lastchar, "");
+                                    // A "(P)" already at the end is taken off before "(P)" is
+                                    // appended, so the name keeps a single suffix.
+                                    string tmp1 = itemname.EndsWith("(P)") ? itemname.Substring(0, itemname.Length - 3) : itemname;
 
                                     dgv.Rows[i].Cells[4].Value = tmp1 + "(P)";
                                 }
@@ -341,7 +338,7 @@ namespace VelteNia
                     return;
                 }
                 // A zero quantity is rejected, but a zero rate is allowed. Text that is not a
-                // number throws, and the outer catch ends the add without a message.
+                // number throws, and the outer catch ends the add with the error's message.
                 if (Convert.ToDouble(txtQty.Text) <= 0)
                 {
                     MessageBox.Show("Please enter a valid Qty");
@@ -419,6 +416,7 @@ namespace VelteNia
                                     {
                                         txtQty.Text = "1";
                                     }
+                                    qty = 0;
                                     return;
                                 }
                             }
@@ -475,11 +473,13 @@ namespace VelteNia
                 {
                      txtQty.Text = "1";
                 }
-                // Only the new-row path reaches this reset, because a merge returns earlier with
-                // qty unchanged.
+                // The merge path resets qty the same way before it returns.
                 qty = 0;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btnDown_Click(object sender, EventArgs e)
@@ -569,9 +569,9 @@ namespace VelteNia
             }
             if (isExist)
             {
-                // Only a quantity of exactly 1 blocks a decrease. The Remove button takes a line
-                // out.
-                if (Convert.ToDouble(dgv.Rows[i].Cells[5].Value) != 1)
+                // Only a quantity above 1 is decreased, so it never drops to zero or below. The
+                // Remove button takes a line out.
+                if (Convert.ToDouble(dgv.Rows[i].Cells[5].Value) > 1)
                 {
                     dgv.Rows[i].Cells[5].Value = (Convert.ToDouble(dgv.Rows[i].Cells[5].Value) - 1).ToString("0.00");
                     Calculation(i);

@@ -770,9 +770,8 @@ namespace VelteNia
                 {
                     return;
                 }
-                // The text must be at least constLen characters long here or Substring throws. The
-                // empty case has already returned above.
-                if ((cmbItem.Text.Substring(0, obj.constLen) == obj.BarConst))
+                // Text shorter than constLen cannot carry the prefix.
+                if (cmbItem.Text.Length >= obj.constLen && (cmbItem.Text.Substring(0, obj.constLen) == obj.BarConst))
                 {
                     // Get_item sets Bar and qty from the scanned code. The box text is then
                     // swapped for the bare item code so the lookup below matches on it.

@@ -128,6 +128,11 @@ namespace VelteNia.Tests
             Harness.Click(C<Button>("btnQtyMinus"));
             Harness.Click(C<Button>("btnQtyMinus"));
             Assert.Equal("1.00", Harness.Cell(dgv, 0, "Qty"));
+            // a fractional quantity goes down while it is above 1, never to 0 or below
+            Harness.Raise(dgv, "OnCellClick", new DataGridViewCellEventArgs(5, 0));
+            foreach (string key in new[] { "btnQ1", "btnQdot", "btnQ5", "btnQEnter", "btnQtyMinus", "btnQtyMinus" })
+                Harness.Click(C<Button>(key));
+            Assert.Equal("0.50", Harness.Cell(dgv, 0, "Qty"));
             Harness.Click(C<Button>("btnDown"));
             Assert.True(dgv.Rows[1].Selected);
 
@@ -138,7 +143,7 @@ namespace VelteNia.Tests
             Harness.Click(C<Button>("btnRemove"));
             Assert.Equal(1, dgv.Rows.Count);
             Assert.Equal("Tea", Harness.Cell(dgv, 0, "ItemName"));
-            Assert.Equal("118.00", Text("lblAmount"));
+            Assert.Equal("59.00", Text("lblAmount"));
         }
 
         [Fact]
@@ -181,6 +186,12 @@ namespace VelteNia.Tests
             Harness.Raise(cmbItem, "OnKeyDown", new KeyEventArgs(Keys.Return));
             Assert.Equal("Rice", cmbItem.Text);
             Assert.Equal("1", Text("txtQty"));
+            // a code shorter than a two-character prefix is looked up as it is
+            Harness.Exec("UPDATE tblApplicationSettings SET KeyValue = '2' WHERE KeyName = 'BarConstLen'");
+            C<dbConnection>("obj").LoadScale();
+            cmbItem.Text = "7";
+            Harness.Raise(cmbItem, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Assert.Equal("7", cmbItem.Text);
         }
 
         [Fact]
