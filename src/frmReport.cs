@@ -58,8 +58,9 @@ namespace VelteNia
                     {
                         if (dsh.Tables[0].Columns[_j].DataType.ToString() == "System.DateTime")
                         {
-                            // The month abbreviation comes from the current culture.
-                            dgv.Rows[_i].Cells[_j].Value = Convert.ToDateTime(dsh.Tables[0].Rows[_i][_j]).ToString("dd-MMM-yyyy");
+                            // The month abbreviation comes from the current culture. A database
+                            // null shows as an empty cell.
+                            dgv.Rows[_i].Cells[_j].Value = dsh.Tables[0].Rows[_i][_j] is DateTime ? Convert.ToDateTime(dsh.Tables[0].Rows[_i][_j]).ToString("dd-MMM-yyyy") : "";
 
                         }
                         else if (dsh.Tables[0].Columns[_j].DataType.ToString() == "System.Double")
@@ -103,6 +104,7 @@ namespace VelteNia
                     // so Rows.Count - 1 is a real data row.
                     dgv.Rows[dgv.Rows.Count-1].DividerHeight= 1;
                     dgv.Rows.Add();
+                    System.Drawing.Font _TotalFont = new System.Drawing.Font("Microsoft Sans serif", 9, FontStyle.Bold);
 
                     for (int _j = 0; _j < dsh.Tables[0].Columns.Count; _j++)
                     {
@@ -115,7 +117,7 @@ namespace VelteNia
                                 // A DBNull counts as the 0 its cell shows.
                                 _TotalCost = Convert.ToDouble(dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Value) + (dsh.Tables[0].Rows[_i][_Column] as double? ?? 0);
                                 dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Value = _TotalCost.ToString("0.00") ;
-                                dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Style.Font = new System.Drawing.Font("Microsoft Sans serif", 9, FontStyle.Bold);
+                                dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Style.Font = _TotalFont;
                                 dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                             }
 
@@ -150,12 +152,13 @@ namespace VelteNia
                     {
                         if (ds.Tables[0].Columns[_j].DataType.ToString() == "System.DateTime")
                         {
-                            dgv.Rows[_i].Cells[_j].Value = Convert.ToDateTime(ds.Tables[0].Rows[_i][_j]).ToString("dd-MMM-yyyy");
+                            dgv.Rows[_i].Cells[_j].Value = ds.Tables[0].Rows[_i][_j] is DateTime ? Convert.ToDateTime(ds.Tables[0].Rows[_i][_j]).ToString("dd-MMM-yyyy") : "";
 
                         }
                         else if (ds.Tables[0].Columns[_j].DataType.ToString() == "System.Double")
                         {
-                            dgv.Rows[_i].Cells[_j].Value = Math.Round(Convert.ToDecimal(ds.Tables[0].Rows[_i][_j]) , 2).ToString("0.00") ;
+                            // A database null shows as 0.00.
+                            dgv.Rows[_i].Cells[_j].Value = Math.Round(Convert.ToDecimal(ds.Tables[0].Rows[_i][_j] as double? ?? 0) , 2).ToString("0.00") ;
                             dgv.Rows[_i].Cells[_j].Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                         }
                         else
@@ -172,6 +175,7 @@ namespace VelteNia
 
                     dgv.Rows[dgv.Rows.Count - 1].DividerHeight = 1;
                     dgv.Rows.Add();
+                    System.Drawing.Font _TotalFont = new System.Drawing.Font("Microsoft Sans serif", 9, FontStyle.Bold);
 
                     for (int _j = 0; _j < ds.Tables[0].Columns.Count; _j++)
                     {
@@ -183,10 +187,10 @@ namespace VelteNia
                             {
                                 // This is the same read-back total as the Hourly path: the empty
                                 // starting cell counts as 0, and the raw, unrounded values are
-                                // summed.
-                                _TotalCost = Convert.ToDouble(dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Value) + Convert.ToDouble(ds.Tables[0].Rows[_i][_Column]);
+                                // summed, a DBNull as 0.
+                                _TotalCost = Convert.ToDouble(dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Value) + (ds.Tables[0].Rows[_i][_Column] as double? ?? 0);
                                 dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Value = _TotalCost.ToString("0.00");
-                                dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Style.Font = new System.Drawing.Font("Microsoft Sans serif", 9, FontStyle.Bold);
+                                dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Style.Font = _TotalFont;
                                 dgv.Rows[dgv.Rows.Count - 1].Cells[_Column].Style.Alignment = DataGridViewContentAlignment.MiddleRight;
                             }
 
@@ -338,9 +342,21 @@ namespace VelteNia
                     smtp.EnableSsl = true;
                     smtp.Host = Interaction.GetSetting("Restaurant", "Mail", "Host", "smtp.gmail.com");
                     // Send is synchronous, so the window waits for the server before showing the
-                    // confirmation.
-                    smtp.Send(mail);
-                    MessageBox.Show("Mail Sent");
+                    // confirmation, or the error when the server cannot be reached or refuses.
+                    try
+                    {
+                        smtp.Send(mail);
+                        MessageBox.Show("Mail Sent");
+                    }
+                    catch (SmtpException ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                    }
+                    finally
+                    {
+                        smtp.Dispose();
+                        mail.Dispose();
+                    }
                 }
 
         }           
@@ -413,10 +429,10 @@ namespace VelteNia
             {
                 System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
                 pd.PrinterSettings.PrinterName = cmbPrinter.Text;
-                pd.PrinterSettings.DefaultPageSettings.Margins.Left = 0;
-                pd.PrinterSettings.DefaultPageSettings.Margins.Top = 0;
-                pd.PrinterSettings.DefaultPageSettings.Margins.Right = 0;
-                pd.PrinterSettings.DefaultPageSettings.Margins.Bottom = 0;
+                pd.DefaultPageSettings.Margins.Left = 0;
+                pd.DefaultPageSettings.Margins.Top = 0;
+                pd.DefaultPageSettings.Margins.Right = 0;
+                pd.DefaultPageSettings.Margins.Bottom = 0;
                 pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
                 try
                 {
@@ -425,8 +441,9 @@ namespace VelteNia
                     // printed.
                     pd.Print();
                 }
-                catch (System.Drawing.Printing.InvalidPrinterException)
+                catch (System.Drawing.Printing.InvalidPrinterException ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }  
                 finally
                 {
@@ -442,7 +459,7 @@ namespace VelteNia
 
             System.Drawing.Font printFont1 = new System.Drawing.Font("Arial", 9, FontStyle.Bold);
             System.Drawing.Brush myBrush = System.Drawing.Brushes.Black;
-            string[] _Address = new string[500];
+            string[] _Address = new string[0];
             int maxChar1 = 72;
             int strLength1 = 0;
             int _Position1 = 0;
@@ -510,6 +527,7 @@ namespace VelteNia
             printFont1 = new System.Drawing.Font("Arial", 12, System.Drawing.FontStyle.Regular);
             e.Graphics.DrawString(Line, printFont1, myBrush, 5, _ypos += 10);
             float _y = _ypos;
+            float _yTop = _ypos;
             float _yAxis1 = 10;
 
             printFont1 = new System.Drawing.Font("Arial", 8, System.Drawing.FontStyle.Regular);
@@ -552,10 +570,10 @@ namespace VelteNia
                 // last column.
                 _y = _ypos;
                 _yAxis1 = _yAxis1 + 120;
-                // Columns after the first restart here, so their headers sit at y 160 and their
-                // rows at 180, 200 and so on. The first column instead starts just below the
-                // header block, whose height grows with the number of address lines.
-                _ypos = 140;
+                // Columns after the first restart here, just below the header block as the first
+                // did, whose height grows with the number of address lines; with four lines their
+                // headers sit at y 160 and their rows at 180, 200 and so on.
+                _ypos = _yTop;
             }
 
             Line = "________________________________________________________________________________________________________________________";
@@ -564,8 +582,9 @@ namespace VelteNia
             Line = "---------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------------";
             float total = (dgv.Rows.Count - 1) * 25;
             // With more than one column, this draws the dashed rule 10 points above the last row
-            // of the last column, which is the totals row when one exists. For example, with 5
-            // grid rows the last row is at 140 + 20 + 5 × 20 = 260 and the rule is at 250.
+            // of the last column, which is the totals row when one exists. For example, with a
+            // four-line address and 5 grid rows the last row is at 140 + 20 + 5 × 20 = 260 and the
+            // rule is at 250.
             e.Graphics.DrawString(Line, printFont1, myBrush, 5, _y -= 10);   
             
         }

@@ -44,9 +44,10 @@ namespace VelteNia.Tests
         [Fact]
         public void SalesReportShowsBillsAndTotals()
         {
-            frmReport report = SalesReport(Sales);
+            // a bill with no date and no amount shows empty and 0.00
+            frmReport report = SalesReport(Sales, "INSERT INTO tblSales (ID, SalesNo, MOP) VALUES (3, 3, 'Cash')");
             Assert.Equal("Sales(All)", Harness.Get<Label>(report, "lblHeading").Text);
-            Assert.Equal(new[] { new[] { "1", "14-Dec-2026", "Cash", "100.50" }, new[] { "2", "15-Dec-2026", "Card", "200.25" }, new[] { "-", "-", "-", "300.75" } }, Grid(report));
+            Assert.Equal(new[] { new[] { "1", "14-Dec-2026", "Cash", "100.50" }, new[] { "2", "15-Dec-2026", "Card", "200.25" }, new[] { "3", "", "Cash", "0.00" }, new[] { "-", "-", "-", "300.75" } }, Grid(report));
             DataGridView dgv = Harness.Get<DataGridView>(report, "dgv");
             Assert.Equal(DataGridViewContentAlignment.MiddleRight, dgv.Rows[0].Cells[3].Style.Alignment);
             Assert.Equal(DataGridViewContentAlignment.MiddleRight, dgv.Columns[3].HeaderCell.Style.Alignment);
@@ -73,7 +74,7 @@ namespace VelteNia.Tests
             table.Columns.Add("Amount", typeof(double));
             table.Rows.Add("10", new DateTime(2026, 3, 5), 2, 150.456);
             table.Rows.Add("", new DateTime(2026, 3, 5), 1, 49.5);
-            table.Rows.Add("11", new DateTime(2026, 3, 5), 0, DBNull.Value);
+            table.Rows.Add("11", DBNull.Value, 0, DBNull.Value);
             DataSet ds = new DataSet();
             ds.Tables.Add(table);
             frmMain m;
@@ -85,7 +86,7 @@ namespace VelteNia.Tests
             report.Show();
             Application.DoEvents();
             Assert.Equal("Hourly()", Harness.Get<Label>(report, "lblHeading").Text);
-            Assert.Equal(new[] { new[] { "10", "05-Mar-2026", "2", "150.46" }, new[] { "0", "05-Mar-2026", "1", "49.50" }, new[] { "11", "05-Mar-2026", "0", "0" }, new[] { "-", "-", "-", "199.96" } }, Grid(report));
+            Assert.Equal(new[] { new[] { "10", "05-Mar-2026", "2", "150.46" }, new[] { "0", "05-Mar-2026", "1", "49.50" }, new[] { "11", "", "0", "0" }, new[] { "-", "-", "-", "199.96" } }, Grid(report));
             Assert.NotNull(report.BackgroundImage);
             report.BackgroundImage = null;
             report.ThemeLoad();
@@ -107,6 +108,15 @@ namespace VelteNia.Tests
             Assert.Contains("Velte Cafe", page);
             foreach (string text in new[] { "SalesNo", "TotalAmount", "14-Dec-2026", "Card", "200.25", "300.75" })
                 Assert.Contains(text, page);
+            // the first column's rows stand level with the other columns' under a one-line address
+            Assert.Matches(@"(?m)^\s*2\s+15-Dec-2026\s+Card\s+200\.25\s*$", page);
+
+            // with no restaurant settings the page has no name and address
+            Harness.Exec("DELETE FROM tblRestaurantSettings");
+            Harness.Click(print);
+            page = Harness.PrintedNew().Single();
+            Assert.DoesNotContain("Velte Cafe", page);
+            Assert.Contains("200.25", page);
         }
 
         [Fact]
