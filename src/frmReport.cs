@@ -210,13 +210,13 @@ namespace VelteNia
         {
             try
             {
-                string parameter = "SELECT [KeyValue] FROM [tblApplicationSettings] WHERE [KeyName]='";
-                string typeWithinParenthesis = "";
+                string Qry = "SELECT [KeyValue] FROM [tblApplicationSettings] WHERE [KeyName]='";
+                string KeyName = "";
                 string theme = "";
                 DataSet ds = new DataSet();
-                typeWithinParenthesis = "ThemeName";
+                KeyName = "ThemeName";
 
-                ds = obj.ExecuteSelectQuery(parameter + typeWithinParenthesis + "'");
+                ds = obj.ExecuteSelectQuery(Qry + KeyName + "'");
                 theme = "";
                 // If several settings rows match, the last one wins. An unknown or empty theme
                 // leaves the current background unchanged.
@@ -258,7 +258,7 @@ namespace VelteNia
         {
             foreach (string printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
             {
-                cmbPrinter.Items.Add(printer.ToString());
+                cmbPrinter.Items.Add(printer);
             }
         }
         /// <summary>
@@ -284,9 +284,7 @@ namespace VelteNia
         {
                 MailMessage mail = new MailMessage();
 
-                mail = new MailMessage();
                 mail.From = new MailAddress("report.sender@mail.example");
-                string mailto = Interaction.GetSetting("Restaurant", "Mail", "ToAddress", "");
                 string ToAddress = Interaction.GetSetting("Restaurant", "Mail", "ToAddress", "");
               
                 // GetSetting returns the "" default when the value is missing, so no mail is sent
@@ -467,7 +465,6 @@ namespace VelteNia
             string _PrintHeader1 = "";
             string _PrintText1 = "";
             float _ypos = 10;
-            int _totalChar = 0;
             float _xpos = 10;
 
 
@@ -494,7 +491,6 @@ namespace VelteNia
                 e.Graphics.DrawString(_PrintHeader1, printFont1, myBrush, 10, _ypos += 20);
             }
 
-            int _iloop = 0;
             string _address;
             foreach (string s in _Address)
             {
@@ -509,7 +505,6 @@ namespace VelteNia
                 _address = _PrintHeader1;
                 printFont1 = new System.Drawing.Font("Arial", 7, FontStyle.Regular);
                 e.Graphics.DrawString(_address, printFont1, myBrush, 10, _ypos += 15);
-                _iloop++;
 
             }
 
@@ -528,14 +523,13 @@ namespace VelteNia
             e.Graphics.DrawString(Line, printFont1, myBrush, 5, _ypos += 10);
             float _y = _ypos;
             float _yTop = _ypos;
-            float _yAxis1 = 10;
 
             printFont1 = new System.Drawing.Font("Arial", 8, System.Drawing.FontStyle.Regular);
             for (int _i = 0; _i < dgv.ColumnCount; _i++)
             {
-                // _yAxis1 holds the x position. Subtracting 10 before each header and adding 120
-                // after each column places columns at x 0, 110, 220 and so on.
-                e.Graphics.DrawString(dgv.Columns[_i].HeaderText.ToString(), printFont1, myBrush, _yAxis1 -= 10, _ypos += 20);
+                // Subtracting 10 from _xpos before each header and adding 120 after each column
+                // places columns at x 0, 110, 220 and so on.
+                e.Graphics.DrawString(dgv.Columns[_i].HeaderText, printFont1, myBrush, _xpos -= 10, _ypos += 20);
                 for (int _j = 0; _j < dgv.Rows.Count; _j++)
                 {
                     _y = _ypos;
@@ -543,7 +537,7 @@ namespace VelteNia
                     double number;
                     if (Double.TryParse(val, out number))
                     {
-                       e.Graphics.DrawString(dgv.Rows[_j].Cells[_i].Value.ToString(), printFont1, myBrush, _yAxis1, _ypos += 20);
+                       e.Graphics.DrawString(dgv.Rows[_j].Cells[_i].Value.ToString(), printFont1, myBrush, _xpos, _ypos += 20);
                     }
                     else
                     {
@@ -552,12 +546,12 @@ namespace VelteNia
                         // Values that parse as numbers are printed whole.
                         if (_ColValue.Length > 18)
                         {
-                          e.Graphics.DrawString(_ColValue.Substring(0, 18), printFont1, myBrush, _yAxis1, _ypos += 20);
+                          e.Graphics.DrawString(_ColValue.Substring(0, 18), printFont1, myBrush, _xpos, _ypos += 20);
 
                         }
                         else
                         {
-                            e.Graphics.DrawString(dgv.Rows[_j].Cells[_i].Value.ToString(), printFont1, myBrush, _yAxis1, _ypos += 20);
+                            e.Graphics.DrawString(dgv.Rows[_j].Cells[_i].Value.ToString(), printFont1, myBrush, _xpos, _ypos += 20);
 
                         }
 
@@ -569,7 +563,7 @@ namespace VelteNia
                 // This keeps the bottom of the column just drawn; after the loop it belongs to the
                 // last column.
                 _y = _ypos;
-                _yAxis1 = _yAxis1 + 120;
+                _xpos = _xpos + 120;
                 // Columns after the first restart here, just below the header block as the first
                 // did, whose height grows with the number of address lines; with four lines their
                 // headers sit at y 160 and their rows at 180, 200 and so on.
