@@ -580,12 +580,11 @@ namespace VelteNia
         
                 dbConnection cls = new dbConnection();
                 cls.OpenConnection();    
-                int res = 0;
                 
             string[] str = new string[parameters.Length];
             for (int x = 0; x < parameters.Length; x++)
             {
-                str[x] = "?";};
+                str[x] = "?";}
             sql = string.Format(sql, str);
                 // Disposing at the end of the using block also closes the connection of this
                 // temporary instance.
@@ -602,7 +601,7 @@ namespace VelteNia
                     cls.CloseConnection();
                      // Always returns 1 on success; the real row count is discarded. A failure
                      // throws.
-                     return res = 1;
+                     return 1;
                }
            
         }
@@ -1011,8 +1010,8 @@ namespace VelteNia
                 {
                     if (nic.GetPhysicalAddress().ToString() != "")
                     {
-                        if ((!nic.Description.Contains("Virtual")
-                       && !nic.Description.Contains("Pseudo")))
+                        if (!nic.Description.Contains("Virtual")
+                       && !nic.Description.Contains("Pseudo"))
                         {
                             _MacId = nic.GetPhysicalAddress().ToString();
                         }

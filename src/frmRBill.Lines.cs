@@ -75,7 +75,7 @@ namespace VelteNia
 
                                     dgv.Rows[i].Cells[4].Value = tmp1 + "(P)";
                                 }
-                                dgv.Rows[i].Cells[5].Value = (Convert.ToDouble(dgv.Rows[i].Cells[5].Value) + Convert.ToDouble(1)).ToString("0.00");
+                                dgv.Rows[i].Cells[5].Value = (Convert.ToDouble(dgv.Rows[i].Cells[5].Value) + 1).ToString("0.00");
 
                                 dgv.Rows[i].Selected = true;
 
@@ -213,8 +213,6 @@ namespace VelteNia
             this.temTotalTax = temTotalTax;
             lblAmount.Text = Amt.ToString("0.00");
             
-            double Totalll = 0;
-
             double dec = 0;
             // The bill discount box must hold a number, because an empty or non-numeric value
             // throws here and no totals after this line are set.
@@ -350,8 +348,6 @@ namespace VelteNia
                     return;
                 }
                 #endregion
-
-                Button btnSender = (Button)sender;
 
                 DataSet ds1 = new DataSet();
                 string strSql1 = "SELECT [ID]," +

@@ -376,7 +376,7 @@ namespace VelteNia
                 // replaces the old discount instead of compounding. For example, 10% of 1000 gives
                 // 100. An empty or non-numeric rate throws here, and the outer catch leaves the
                 // discount as set above.
-                txtDiscount.Text = (Convert.ToDouble(tmpTSum) * (Convert.ToDouble(txtDisPer.Text) / 100)).ToString();
+                txtDiscount.Text = (tmpTSum * (Convert.ToDouble(txtDisPer.Text) / 100)).ToString();
             }
             catch { }
         }
@@ -452,7 +452,7 @@ namespace VelteNia
                 txtRate.Focus();
                 // SuppressKeyPress stops the Enter from being passed on as a key press after focus
                 // has moved.
-                e.SuppressKeyPress = true; ;
+                e.SuppressKeyPress = true;
             }
         }
 
@@ -461,7 +461,7 @@ namespace VelteNia
             if (e.KeyCode == Keys.Return)
             {
                 btnAdd.Focus();
-                e.SuppressKeyPress = true; ;
+                e.SuppressKeyPress = true;
             }
         }
 
@@ -720,7 +720,7 @@ namespace VelteNia
         private void Get_item()
         {
             // A constLen of zero means no barcode prefix is set up, so nothing is looked up.
-            if ((obj.constLen != 0))
+            if (obj.constLen != 0)
             {
                 DataSet xds;
                 double xqty;
@@ -729,7 +729,7 @@ namespace VelteNia
                 // A scanned code that starts with BarConst carries its own quantity. The item code
                 // is the BarIndx characters after the prefix, and the quantity is the five digits
                 // starting at index BarIndx + 1.
-                if ((cmbItem.Text.Substring(0, obj.constLen) == obj.BarConst))
+                if (cmbItem.Text.Substring(0, obj.constLen) == obj.BarConst)
                 {
                     xds = new DataSet();
                     xqty = Convert.ToDouble(cmbItem.Text.

@@ -725,8 +725,6 @@ namespace VelteNia
                     POSPrinterStatus =Convert.ToBoolean(IsPrint);
                 }
 
-                string PrintType = (Microsoft.VisualBasic.Interaction.GetSetting("Restaurant", "Print", "RBillPrinterType", ""));
-
                 if (PrinterName != "")
                 {
 
